@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Bubo;
 using System.Windows.Forms;
-using static Bubo.BestOf;
 using System.Diagnostics.Eventing.Reader;
 
 namespace Galviren

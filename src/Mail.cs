@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using S22.Imap;
 using Galviren.Properties;
 
 namespace Galviren

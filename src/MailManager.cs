@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using S22.Imap;
 using Galviren.Properties;
 
 namespace Galviren
