@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
@@ -48,6 +51,64 @@ namespace Galviren.Tests
         public static T Find<T>(Form fForm, string sName) where T : Control
         {
             return (T)fForm.Controls.Find(sName, true)[0];
+        }
+    
+        private static readonly Queue<Func<Form, bool>> mqAnswers = new Queue<Func<Form, bool>>();
+        private static Timer mtAnswers;
+
+        /// <summary>
+        /// Queues an answer to the next window of type T that the code under test shows (modal
+        /// dialogs included): act runs on it once it is visible.
+        /// </summary>
+        public static void Answer<T>(Action<T> act) where T : Form
+        {
+            Answer(f => f is T, f => act((T)f));
+        }
+
+        /// <summary>
+        /// Queues a click on the button with that text in the next message box.
+        /// </summary>
+        public static void AnswerMessageBox(string sButton)
+        {
+            Answer(f => f.GetType().Name == "MessageBoxForm",
+                f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == sButton).PerformClick());
+        }
+
+        private static void Answer(Func<Form, bool> fIs, Action<Form> act)
+        {
+            mqAnswers.Enqueue(f =>
+            {
+                if (!fIs(f)) return false;
+                act(f);
+                return true;
+            });
+            if (mtAnswers == null)
+            {
+                mtAnswers = new Timer { Interval = 50 };
+                mtAnswers.Tick += (o, e) =>
+                {
+                    if (mqAnswers.Count == 0) return;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    {
+                        if (f.Visible && mqAnswers.Peek()(f))
+                        {
+                            mqAnswers.Dequeue();
+                            break;
+                        }
+                    }
+                };
+            }
+            mtAnswers.Start();
+        }
+
+        /// <summary>
+        /// Fails when an answer queued by the test was never used.
+        /// </summary>
+        public static void AssertAllAnswered()
+        {
+            int iLeft = mqAnswers.Count;
+            mqAnswers.Clear();
+            Assert.Equal(0, iLeft);
         }
     }
 }
