@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Galviren.Properties;
@@ -29,6 +30,7 @@ namespace Galviren
             InitializeComponent();
 
             mbIsAdmin = Array.Exists(Environment.GetCommandLineArgs(), s => s.Equals("/admin", StringComparison.OrdinalIgnoreCase));
+            tsmiRegressionTest.Visible = mbIsAdmin;
             msSettingsFilename = Path.Combine(msFilesPath, Resources.Settings);
             msGamesFilename = Path.Combine(msFilesPath, "Games.xml");
 
@@ -51,6 +53,9 @@ namespace Galviren
                 mcSettings = new Settings();
                 SaveSettings();
             }
+            ProtectionManager cProtectionManager = new ProtectionManager();
+            mcSettings.sMailSMTPPassword = cProtectionManager.DeCrypt(mcSettings.sMailSMTPPassword);
+            mcSettings.sWebsitePassword = cProtectionManager.DeCrypt(mcSettings.sWebsitePassword);
             mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
 
             string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
@@ -148,7 +153,15 @@ namespace Galviren
 
         private void SaveSettings()
         {
+            // The passwords are stored encrypted and stay plain in memory
+            ProtectionManager cProtectionManager = new ProtectionManager();
+            string sMailSMTPPassword = mcSettings.sMailSMTPPassword;
+            string sWebsitePassword = mcSettings.sWebsitePassword;
+            mcSettings.sMailSMTPPassword = cProtectionManager.Crypt(sMailSMTPPassword);
+            mcSettings.sWebsitePassword = cProtectionManager.Crypt(sWebsitePassword);
             SaveFile(msSettingsFilename, mcSettings);
+            mcSettings.sMailSMTPPassword = sMailSMTPPassword;
+            mcSettings.sWebsitePassword = sWebsitePassword;
         }
 
         #endregion
@@ -185,6 +198,23 @@ namespace Galviren
                 tvGGA.ExpandAll();
             }
             tvGGA.EndUpdate();
+        }
+
+        #endregion
+
+        #region Regression test and About (issue 10)
+
+        private void tsmiRegressionTest_Click(object sender, EventArgs e)
+        {
+            // fMain holds no players yet: the integrator points this at mcPlayers
+            Players cPlayersForRegressionTest = new Players();
+            new RegressionTest(mcSettings, cPlayersForRegressionTest, msFilesPath, msGGAFilesPath).Execute();
+        }
+
+        private void tsmiAbout_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Resources.AboutText + "\n\n" + Resources.WrittenBy + "\nVersione " + Assembly.GetExecutingAssembly().GetName().Version,
+                Resources.About, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #endregion
