@@ -74,6 +74,18 @@ namespace Galviren.Tests
                 f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == sButton).PerformClick());
         }
 
+        /// <summary>
+        /// Like AnswerMessageBox, first adding the box's "title: text" to lsShown.
+        /// </summary>
+        public static void AnswerMessageBox(string sButton, List<string> lsShown)
+        {
+            Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                lsShown.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f));
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == sButton).PerformClick();
+            });
+        }
+
         private static void Answer(Func<Form, bool> fIs, Action<Form> act)
         {
             mqAnswers.Enqueue(f =>
