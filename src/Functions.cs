@@ -351,7 +351,7 @@ namespace Galviren
         /// <summary>
         /// Only entries whose first or last name actually changed are applied, so unchanged entries
         /// cost no file scan. The result is true when a file scanned for a renamed player held the
-        /// passed object, compared by reference.
+        /// passed season (same year) or the passed circuit (compared by reference).
         /// </summary>
         public bool Update(GGA cGGa, Circuit cCicrcuit)
         {
@@ -433,10 +433,11 @@ namespace Galviren
 
                     if (cGGa != null)
                     {
-                        // This is a reference comparison, and the GGA was just deserialized as a
-                        // fresh object, so the two are equal only if GGA overrides equality.
-                        if (cGGa == cGGA)
+                        // The file of the season passed in (same year) is renamed and written
+                        // through that season, so the caller's object follows the rename.
+                        if (cGGa.iYear == cGGA.iYear)
                         {
+                            cGGA = cGGa;
                             bUpdateFormulas = true;
                         }
                     }
@@ -577,8 +578,7 @@ namespace Galviren
                 
                 if (cCircuit != null)
                 {
-                    // As in UpdateGGA, this is a reference comparison against a freshly loaded
-                    // object.
+                    // This is a reference comparison against a freshly loaded object.
                     if (cCircuit == cCircutit)
                     {
                         bUpdateFormulas = true;

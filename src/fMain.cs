@@ -52,6 +52,8 @@ namespace Galviren
                 SaveSettings();
             }
             mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
+            mcPlayersManager = new PlayersManager(msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"));
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
 
             string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
             Array.Sort(asGGAFiles);
@@ -185,6 +187,27 @@ namespace Galviren
                 tvGGA.ExpandAll();
             }
             tvGGA.EndUpdate();
+        }
+
+        #endregion
+
+        #region Players (issue 4)
+
+        /// <summary>
+        /// The players list, new Players() when the players file is absent, and its manager
+        /// (GGA folder without a trailing separator: ModifiedPlayers looks beside it).
+        /// </summary>
+        private Players mcPlayers = new Players();
+        private PlayersManager mcPlayersManager;
+
+        private void tsmiPlayers_Click(object sender, EventArgs e)
+        {
+            // Renames rewrite the season files, so the current season is read again.
+            if (mcPlayersManager.OpenPlayers(this, ref mcPlayers, mcGGA ?? new GGA(), milImages, Width, Height) && mcGGA != null)
+            {
+                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+                ShowGGA();
+            }
         }
 
         #endregion
