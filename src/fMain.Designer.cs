@@ -21,6 +21,7 @@ namespace Galviren
             this.tsmiInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRegressionTest = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAbout = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPlayers = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -30,6 +31,7 @@ namespace Galviren
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
             this.msMain.Items.Add(this.tsmiInfo);
+            this.msMain.Items.Add(this.tsmiPlayers);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -67,6 +69,11 @@ namespace Galviren
             this.tsmiAbout.Name = "tsmiAbout";
             this.tsmiAbout.Text = "&Informazioni";
             this.tsmiAbout.Click += new System.EventHandler(this.tsmiAbout_Click);
+            // tsmiPlayers
+            // 
+            this.tsmiPlayers.Name = "tsmiPlayers";
+            this.tsmiPlayers.Text = "&Giocatori";
+            this.tsmiPlayers.Click += new System.EventHandler(this.tsmiPlayers_Click);
             // 
             // tvGGA
             // 
@@ -101,6 +108,7 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiInfo;
         private System.Windows.Forms.ToolStripMenuItem tsmiRegressionTest;
         private System.Windows.Forms.ToolStripMenuItem tsmiAbout;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPlayers;
         private System.Windows.Forms.TreeView tvGGA;
     }
 }

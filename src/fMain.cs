@@ -57,6 +57,8 @@ namespace Galviren
             mcSettings.sMailSMTPPassword = cProtectionManager.DeCrypt(mcSettings.sMailSMTPPassword);
             mcSettings.sWebsitePassword = cProtectionManager.DeCrypt(mcSettings.sWebsitePassword);
             mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
+            mcPlayersManager = new PlayersManager(msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"));
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
 
             string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
             Array.Sort(asGGAFiles);
@@ -206,15 +208,34 @@ namespace Galviren
 
         private void tsmiRegressionTest_Click(object sender, EventArgs e)
         {
-            // fMain holds no players yet: the integrator points this at mcPlayers
-            Players cPlayersForRegressionTest = new Players();
-            new RegressionTest(mcSettings, cPlayersForRegressionTest, msFilesPath, msGGAFilesPath).Execute();
+            new RegressionTest(mcSettings, mcPlayers, msFilesPath, msGGAFilesPath).Execute();
         }
 
         private void tsmiAbout_Click(object sender, EventArgs e)
         {
             MessageBox.Show(Resources.AboutText + "\n\n" + Resources.WrittenBy + "\nVersione " + Assembly.GetExecutingAssembly().GetName().Version,
                 Resources.About, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        #endregion
+
+        #region Players (issue 4)
+
+        /// <summary>
+        /// The players list, new Players() when the players file is absent, and its manager
+        /// (GGA folder without a trailing separator: ModifiedPlayers looks beside it).
+        /// </summary>
+        private Players mcPlayers = new Players();
+        private PlayersManager mcPlayersManager;
+
+        private void tsmiPlayers_Click(object sender, EventArgs e)
+        {
+            // Renames rewrite the season files, so the current season is read again.
+            if (mcPlayersManager.OpenPlayers(this, ref mcPlayers, mcGGA ?? new GGA(), milImages, Width, Height) && mcGGA != null)
+            {
+                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+                ShowGGA();
+            }
         }
 
         #endregion
