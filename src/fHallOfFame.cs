@@ -230,8 +230,8 @@ namespace Galviren
         }
 
         /// <summary>
-        /// Formats a season label from its end year. For example, iYear 2019 gives "2018-2019". The
-        /// "0000" format pads short years with zeros.
+        /// Formats a season label from its start year, or the year before iYear when that is 0; for
+        /// example, iYear 2019 gives "2018-2019". The "0000" format pads short years with zeros.
         /// </summary>
         public string GetSeason(int iYear, int iStartYear)
         {
@@ -239,7 +239,7 @@ namespace Galviren
             string sSeparator = "-";
             string sEndYear;
 
-            sStartYear = (iYear - 1).ToString("0000");
+            sStartYear = (iStartYear != 0 ? iStartYear : iYear - 1).ToString("0000");
             sEndYear = iYear.ToString("0000");
 
             return sStartYear + sSeparator + sEndYear;

@@ -18,6 +18,25 @@ namespace Galviren
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatistics = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsGeneral = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsGames = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsGamesYears = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsPlayers = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsPlayersGames = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResults = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResultsGGA = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResultsKingOfHearts = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResultsKingOfDiamonds = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResultsKingOfClubs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsResultsKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRanking = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRankingGGA = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRankingKingOfHearts = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRankingKingOfDiamonds = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRankingKingOfClubs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiStatisticsRankingKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiHallOfFame = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -43,6 +62,158 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // msMain
+            // 
+            this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiStatistics,
+            this.tsmiHallOfFame});
+            // 
+            // tsmiStatistics
+            // 
+            this.tsmiStatistics.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiStatisticsGeneral,
+            this.tsmiStatisticsGames,
+            this.tsmiStatisticsGamesYears,
+            this.tsmiStatisticsPlayers,
+            this.tsmiStatisticsPlayersGames,
+            this.tsmiStatisticsResults,
+            this.tsmiStatisticsRanking});
+            this.tsmiStatistics.Name = "tsmiStatistics";
+            this.tsmiStatistics.Text = "&Statistiche";
+            // 
+            // tsmiStatisticsGeneral
+            // 
+            this.tsmiStatisticsGeneral.Name = "tsmiStatisticsGeneral";
+            this.tsmiStatisticsGeneral.Tag = Galviren.StatisticType.General;
+            this.tsmiStatisticsGeneral.Text = "Generali";
+            this.tsmiStatisticsGeneral.Click += new System.EventHandler(this.tsmiStatisticsView_Click);
+            // 
+            // tsmiStatisticsGames
+            // 
+            this.tsmiStatisticsGames.Name = "tsmiStatisticsGames";
+            this.tsmiStatisticsGames.Tag = Galviren.StatisticType.Games;
+            this.tsmiStatisticsGames.Text = "Tornei";
+            this.tsmiStatisticsGames.Click += new System.EventHandler(this.tsmiStatisticsView_Click);
+            // 
+            // tsmiStatisticsGamesYears
+            // 
+            this.tsmiStatisticsGamesYears.Name = "tsmiStatisticsGamesYears";
+            this.tsmiStatisticsGamesYears.Tag = Galviren.StatisticType.GamesYears;
+            this.tsmiStatisticsGamesYears.Text = "Partecipazioni tornei";
+            this.tsmiStatisticsGamesYears.Click += new System.EventHandler(this.tsmiStatisticsView_Click);
+            // 
+            // tsmiStatisticsPlayers
+            // 
+            this.tsmiStatisticsPlayers.Name = "tsmiStatisticsPlayers";
+            this.tsmiStatisticsPlayers.Tag = Galviren.StatisticType.Players;
+            this.tsmiStatisticsPlayers.Text = "Giocatori";
+            this.tsmiStatisticsPlayers.Click += new System.EventHandler(this.tsmiStatisticsView_Click);
+            // 
+            // tsmiStatisticsPlayersGames
+            // 
+            this.tsmiStatisticsPlayersGames.Name = "tsmiStatisticsPlayersGames";
+            this.tsmiStatisticsPlayersGames.Tag = Galviren.StatisticType.PlayersGames;
+            this.tsmiStatisticsPlayersGames.Text = "Partecipazioni giocatori";
+            this.tsmiStatisticsPlayersGames.Click += new System.EventHandler(this.tsmiStatisticsView_Click);
+            // 
+            // tsmiStatisticsResults
+            // 
+            this.tsmiStatisticsResults.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiStatisticsResultsGGA,
+            this.tsmiStatisticsResultsKingOfHearts,
+            this.tsmiStatisticsResultsKingOfDiamonds,
+            this.tsmiStatisticsResultsKingOfClubs,
+            this.tsmiStatisticsResultsKingOfSpades});
+            this.tsmiStatisticsResults.Name = "tsmiStatisticsResults";
+            this.tsmiStatisticsResults.Text = "Risultati per anno";
+            // 
+            // tsmiStatisticsResultsGGA
+            // 
+            this.tsmiStatisticsResultsGGA.Name = "tsmiStatisticsResultsGGA";
+            this.tsmiStatisticsResultsGGA.Tag = Galviren.RankingType.GGA;
+            this.tsmiStatisticsResultsGGA.Text = "GGA";
+            this.tsmiStatisticsResultsGGA.Click += new System.EventHandler(this.tsmiStatisticsResults_Click);
+            // 
+            // tsmiStatisticsResultsKingOfHearts
+            // 
+            this.tsmiStatisticsResultsKingOfHearts.Name = "tsmiStatisticsResultsKingOfHearts";
+            this.tsmiStatisticsResultsKingOfHearts.Tag = Galviren.RankingType.KingOfHearts;
+            this.tsmiStatisticsResultsKingOfHearts.Text = "Re di Cuori";
+            this.tsmiStatisticsResultsKingOfHearts.Click += new System.EventHandler(this.tsmiStatisticsResults_Click);
+            // 
+            // tsmiStatisticsResultsKingOfDiamonds
+            // 
+            this.tsmiStatisticsResultsKingOfDiamonds.Name = "tsmiStatisticsResultsKingOfDiamonds";
+            this.tsmiStatisticsResultsKingOfDiamonds.Tag = Galviren.RankingType.KingOfDiamonds;
+            this.tsmiStatisticsResultsKingOfDiamonds.Text = "Re di Denari";
+            this.tsmiStatisticsResultsKingOfDiamonds.Click += new System.EventHandler(this.tsmiStatisticsResults_Click);
+            // 
+            // tsmiStatisticsResultsKingOfClubs
+            // 
+            this.tsmiStatisticsResultsKingOfClubs.Name = "tsmiStatisticsResultsKingOfClubs";
+            this.tsmiStatisticsResultsKingOfClubs.Tag = Galviren.RankingType.KingOfClubs;
+            this.tsmiStatisticsResultsKingOfClubs.Text = "Re di Fiori";
+            this.tsmiStatisticsResultsKingOfClubs.Click += new System.EventHandler(this.tsmiStatisticsResults_Click);
+            // 
+            // tsmiStatisticsResultsKingOfSpades
+            // 
+            this.tsmiStatisticsResultsKingOfSpades.Name = "tsmiStatisticsResultsKingOfSpades";
+            this.tsmiStatisticsResultsKingOfSpades.Tag = Galviren.RankingType.KingOfSpades;
+            this.tsmiStatisticsResultsKingOfSpades.Text = "Re di Picche";
+            this.tsmiStatisticsResultsKingOfSpades.Click += new System.EventHandler(this.tsmiStatisticsResults_Click);
+            // 
+            // tsmiStatisticsRanking
+            // 
+            this.tsmiStatisticsRanking.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiStatisticsRankingGGA,
+            this.tsmiStatisticsRankingKingOfHearts,
+            this.tsmiStatisticsRankingKingOfDiamonds,
+            this.tsmiStatisticsRankingKingOfClubs,
+            this.tsmiStatisticsRankingKingOfSpades});
+            this.tsmiStatisticsRanking.Name = "tsmiStatisticsRanking";
+            this.tsmiStatisticsRanking.Text = "Classifica pluriennale";
+            // 
+            // tsmiStatisticsRankingGGA
+            // 
+            this.tsmiStatisticsRankingGGA.Name = "tsmiStatisticsRankingGGA";
+            this.tsmiStatisticsRankingGGA.Tag = Galviren.RankingType.GGA;
+            this.tsmiStatisticsRankingGGA.Text = "GGA";
+            this.tsmiStatisticsRankingGGA.Click += new System.EventHandler(this.tsmiStatisticsRanking_Click);
+            // 
+            // tsmiStatisticsRankingKingOfHearts
+            // 
+            this.tsmiStatisticsRankingKingOfHearts.Name = "tsmiStatisticsRankingKingOfHearts";
+            this.tsmiStatisticsRankingKingOfHearts.Tag = Galviren.RankingType.KingOfHearts;
+            this.tsmiStatisticsRankingKingOfHearts.Text = "Re di Cuori";
+            this.tsmiStatisticsRankingKingOfHearts.Click += new System.EventHandler(this.tsmiStatisticsRanking_Click);
+            // 
+            // tsmiStatisticsRankingKingOfDiamonds
+            // 
+            this.tsmiStatisticsRankingKingOfDiamonds.Name = "tsmiStatisticsRankingKingOfDiamonds";
+            this.tsmiStatisticsRankingKingOfDiamonds.Tag = Galviren.RankingType.KingOfDiamonds;
+            this.tsmiStatisticsRankingKingOfDiamonds.Text = "Re di Denari";
+            this.tsmiStatisticsRankingKingOfDiamonds.Click += new System.EventHandler(this.tsmiStatisticsRanking_Click);
+            // 
+            // tsmiStatisticsRankingKingOfClubs
+            // 
+            this.tsmiStatisticsRankingKingOfClubs.Name = "tsmiStatisticsRankingKingOfClubs";
+            this.tsmiStatisticsRankingKingOfClubs.Tag = Galviren.RankingType.KingOfClubs;
+            this.tsmiStatisticsRankingKingOfClubs.Text = "Re di Fiori";
+            this.tsmiStatisticsRankingKingOfClubs.Click += new System.EventHandler(this.tsmiStatisticsRanking_Click);
+            // 
+            // tsmiStatisticsRankingKingOfSpades
+            // 
+            this.tsmiStatisticsRankingKingOfSpades.Name = "tsmiStatisticsRankingKingOfSpades";
+            this.tsmiStatisticsRankingKingOfSpades.Tag = Galviren.RankingType.KingOfSpades;
+            this.tsmiStatisticsRankingKingOfSpades.Text = "Re di Picche";
+            this.tsmiStatisticsRankingKingOfSpades.Click += new System.EventHandler(this.tsmiStatisticsRanking_Click);
+            // 
+            // tsmiHallOfFame
+            // 
+            this.tsmiHallOfFame.Name = "tsmiHallOfFame";
+            this.tsmiHallOfFame.Text = "&Albo d'oro";
+            this.tsmiHallOfFame.Click += new System.EventHandler(this.tsmiHallOfFame_Click);
             // 
             // tvGGA
             // 
@@ -75,5 +246,24 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.TreeView tvGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatistics;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsGeneral;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsGames;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsGamesYears;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsPlayers;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsPlayersGames;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResults;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResultsGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResultsKingOfHearts;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResultsKingOfDiamonds;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResultsKingOfClubs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsResultsKingOfSpades;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRanking;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfHearts;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfDiamonds;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfClubs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfSpades;
+        private System.Windows.Forms.ToolStripMenuItem tsmiHallOfFame;
     }
 }

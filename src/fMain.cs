@@ -189,6 +189,47 @@ namespace Galviren
 
         #endregion
 
+        #region Statistics and hall of fame (issue 7)
+
+        private void tsmiStatisticsView_Click(object sender, EventArgs e)
+        {
+            ShowStatistics((StatisticType)((ToolStripItem)sender).Tag, RankingType.GGA);
+        }
+
+        private void tsmiStatisticsResults_Click(object sender, EventArgs e)
+        {
+            ShowStatistics(StatisticType.PlayersYears, (RankingType)((ToolStripItem)sender).Tag);
+        }
+
+        private void tsmiStatisticsRanking_Click(object sender, EventArgs e)
+        {
+            // Other is fStatistics' own type for the multi-year ranking of its second constructor.
+            ShowStatistics(StatisticType.Other, (RankingType)((ToolStripItem)sender).Tag);
+        }
+
+        /// <summary>
+        /// Shows a statistics view of the seasons in Files\GGA; on closing it writes its filters back
+        /// into the settings, which are saved afterwards.
+        /// </summary>
+        private void ShowStatistics(StatisticType stType, RankingType rtRankingType)
+        {
+            Players cPlayersUntilMcPlayers = new Players();
+            fStatistics f = stType == StatisticType.Other
+                ? new fStatistics(milImages, mcSettings, cPlayersUntilMcPlayers, msGGAFilesPath, rtRankingType, Width, Height)
+                : new fStatistics(milImages, mcSettings, cPlayersUntilMcPlayers, msGGAFilesPath, stType, rtRankingType, Width, Height);
+            f.ShowDialog(this);
+            SaveSettings();
+        }
+
+        private void tsmiHallOfFame_Click(object sender, EventArgs e)
+        {
+            Players cPlayersUntilMcPlayers = new Players();
+            fHallOfFame f = new fHallOfFame(milImages, mcSettings, cPlayersUntilMcPlayers, msGGAFilesPath, Width, Height);
+            f.ShowDialog(this);
+        }
+
+        #endregion
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Close();

@@ -361,7 +361,7 @@ namespace Galviren
                 nudPresences.Value = 0;
                 // Column 3 is GGA wins in GGA mode and suit wins in a suit ranking.
                 iColumn = 3;
-                soOrder = SortOrder.Ascending;
+                soOrder = SortOrder.Descending;
             }
 
             // mbLoading is still true, so the filter values set above did not trigger their change
