@@ -881,7 +881,7 @@ namespace Galviren
             //Come ultimo classificato non conto quanti hanno fatto ultimo, ma prendo i punteggi alla fine dell'elenco.
             if (iRanking == 20)
             {
-                return GetPoints(rtType, 20, 0);
+                return GetPoints(rtType, 20, iIndex);
             }
 
             bool bFilterGender = false;
@@ -973,11 +973,11 @@ namespace Galviren
 
             if (iValue <= 1 || iValue > 20)
             {
-                return GetPoints(rtType, 20, 0);
+                return GetPoints(rtType, 20, iIndex);
             }
 
             //Tolgo 1 per fare l'ultima posizione.
-            return GetPoints(rtType, --iValue, 0);
+            return GetPoints(rtType, --iValue, iIndex);
         }
 
         /// <summary>

@@ -222,9 +222,8 @@ namespace Galviren
         {
           if (this.mlRankingPlayers[iCount1].bMale || this.bAbsoluteRanking)
           {
-            // The first player's notes are overwritten by the prize name, while lower players get
-            // it appended after " - ".
-            if (String.IsNullOrEmpty(this.mlRankingPlayers[iCount1].sNotes) || iCount1 == 0)
+            // The prize name is appended after " - " to any notes already there.
+            if (String.IsNullOrEmpty(this.mlRankingPlayers[iCount1].sNotes))
               this.mlRankingPlayers[iCount1].sNotes = this.GetType(rtRankingType, true);
             else
               this.mlRankingPlayers[iCount1].sNotes += " - " + GetType(rtRankingType, true);
@@ -235,7 +234,7 @@ namespace Galviren
         // in the same step.
         if (iFemaleAward == 1 && !this.mlRankingPlayers[iCount1].bMale)
         {
-          if (String.IsNullOrEmpty(this.mlRankingPlayers[iCount1].sNotes) || iCount1 == 0)
+          if (String.IsNullOrEmpty(this.mlRankingPlayers[iCount1].sNotes))
             this.mlRankingPlayers[iCount1].sNotes = this.GetType(rtRankingType, false);
           else
             this.mlRankingPlayers[iCount1].sNotes += " - " + GetType(rtRankingType, false);
