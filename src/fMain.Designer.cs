@@ -18,6 +18,7 @@ namespace Galviren
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPlayoff = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -26,6 +27,7 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiPlayoff);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -44,6 +46,11 @@ namespace Galviren
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
             // 
+            // tsmiPlayoff
+            // 
+            this.tsmiPlayoff.Name = "tsmiPlayoff";
+            this.tsmiPlayoff.Text = "&Playoff";
+            // 
             // tvGGA
             // 
             this.tvGGA.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -52,6 +59,7 @@ namespace Galviren
             this.tvGGA.Name = "tvGGA";
             this.tvGGA.Size = new System.Drawing.Size(784, 537);
             this.tvGGA.TabIndex = 1;
+            this.tvGGA.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvGGA_PlayoffGameDoubleClick);
             // 
             // fMain
             // 
@@ -74,6 +82,7 @@ namespace Galviren
         private System.Windows.Forms.MenuStrip msMain;
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPlayoff;
         private System.Windows.Forms.TreeView tvGGA;
     }
 }

@@ -184,7 +184,98 @@ namespace Galviren
                 }
                 tvGGA.ExpandAll();
             }
+            ShowPlayoffs();
             tvGGA.EndUpdate();
+        }
+
+        #endregion
+
+        #region Playoff (issue 6)
+
+        private static readonly RankingType[] martPlayoffTypes = { RankingType.GGA, RankingType.KingOfHearts, RankingType.KingOfDiamonds, RankingType.KingOfClubs, RankingType.KingOfSpades };
+
+        /// <summary>
+        /// Adds to the tree each playoff of the season whose file exists, with its games, and fills
+        /// the Playoff menu: the choice of the games of each type with more than one playoff player,
+        /// and the playoff ranking of each type with a file.
+        /// </summary>
+        private void ShowPlayoffs()
+        {
+            tsmiPlayoff.DropDownItems.Clear();
+            if (mcGGA == null)
+            {
+                return;
+            }
+            string[] asTypes = { Resources.GGA, Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
+            string[] asCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
+            int[] aiPlayoffPlayers = { mcGGA.iStatusPlayoffPlayers, mcGGA.iKingOfHeartsPlayoffPlayers, mcGGA.iKingOfDiamondsPlayoffPlayers,
+                mcGGA.iKingOfClubsPlayoffPlayers, mcGGA.iKingOfSpadesPlayoffPlayers };
+            ToolStripMenuItem tsmiRankings = new ToolStripMenuItem(Resources.PlayoffRanking);
+            for (int iType = 0; iType < martPlayoffTypes.Length; iType++)
+            {
+                RankingType rtRankingType = martPlayoffTypes[iType];
+                if (aiPlayoffPlayers[iType] > 1)
+                {
+                    tsmiPlayoff.DropDownItems.Add(asTypes[iType], null, (o, e) => ChoosePlayoffGames(rtRankingType));
+                }
+                Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType));
+                if (cPlayoff == null)
+                {
+                    continue;
+                }
+                tsmiRankings.DropDownItems.Add(asTypes[iType], null, (o, e) =>
+                    new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height, true).ShowDialog(this));
+
+                // The playoff node holds its type; its game nodes follow the order of the file's games.
+                TreeNode tnPlayoff = tvGGA.Nodes.Add(Resources.ToPlayoff + asTypes[iType], Resources.ToPlayoff + asTypes[iType], iType == 0 ? 5 : iType, iType == 0 ? 5 : iType);
+                tnPlayoff.Tag = rtRankingType;
+                foreach (GGAGame cGame in cPlayoff.lPlayoffGames)
+                {
+                    int iImage = Array.IndexOf(asCodes, cGame.sBranch) + 10;
+                    tnPlayoff.Nodes.Add(cGame.sName, cGame.sName, iImage, iImage);
+                }
+                tnPlayoff.Expand();
+            }
+            if (tsmiRankings.DropDownItems.Count > 0)
+            {
+                if (tsmiPlayoff.DropDownItems.Count > 0)
+                {
+                    tsmiPlayoff.DropDownItems.Add(new ToolStripSeparator());
+                }
+                tsmiPlayoff.DropDownItems.Add(tsmiRankings);
+            }
+        }
+
+        private void ChoosePlayoffGames(RankingType rtRankingType)
+        {
+            fPlayoff fForm = new fPlayoff(milImages, rtRankingType, mcGames, msGGAFilesPath, mcGGA.iYear, Width, Height);
+            if (fForm.ShowDialog(this) == DialogResult.OK)
+            {
+                ShowGGA();
+            }
+        }
+
+        /// <summary>
+        /// A playoff game opens its results; afterwards the season and the playoff are reloaded.
+        /// </summary>
+        private void tvGGA_PlayoffGameDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Node.Parent == null || !(e.Node.Parent.Tag is RankingType))
+            {
+                return;
+            }
+            RankingType rtRankingType = (RankingType)e.Node.Parent.Tag;
+            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType));
+            GGAGame cGame = cPlayoff.lPlayoffGames[e.Node.Index];
+            // fResults matches the game by the long name of its branch, which in the GGA playoff
+            // differs from game to game.
+            string[] asCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
+            string[] asBranches = { Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
+            string sBranch = asBranches[Array.IndexOf(asCodes, cGame.sBranch)];
+            new fResults(mbIsAdmin, milImages, msGGAFilesPath, mcSettings, mcPlayers, mcPlayersManager, mcGGA, cPlayoff, sBranch,
+                cGame.sName, cGame.bPlayoffSemifinalOnly, rtRankingType, Width, Height).ShowDialog(this);
+            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+            ShowGGA();
         }
 
         #endregion

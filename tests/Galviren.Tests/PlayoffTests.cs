@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Galviren.Properties;
 using Xunit;
 
@@ -108,6 +112,130 @@ namespace Galviren.Tests
             Assert.Equal(4, cRanking.GetScores("A", "X").Item1);
             Assert.Equal(1, cRanking.GetScores("B", "X").Item1);
             Assert.Equal(6, cRanking.GetScores("C", "X").Item1);
+        }
+
+        /// <summary>
+        /// Calls a non-public instance method, as the framework does for a control's event.
+        /// </summary>
+        private static void Raise(object o, string sMethod, params object[] aArguments)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo mi = t.GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance, null, aArguments.Select(a => a.GetType()).ToArray(), null);
+                if (mi != null)
+                {
+                    mi.Invoke(o, aArguments);
+                    return;
+                }
+            }
+            throw new MissingMethodException(sMethod);
+        }
+
+        private static ToolStripMenuItem PlayoffMenu(fMain f)
+        {
+            return (ToolStripMenuItem)ProgramFolder.Find<MenuStrip>(f, "msMain").Items["tsmiPlayoff"];
+        }
+
+        private static ToolStripMenuItem RankingsMenu(fMain f)
+        {
+            return PlayoffMenu(f).DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == Resources.PlayoffRanking);
+        }
+
+        [Fact]
+        public void GamesChosenThroughFPlayoffAreInThePlayoffFile()
+        {
+            ProgramFolder.Reset();
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), Season());
+            Games cGames = new Games();
+            cGames.lGames.AddRange(new[] { "Catan", "Risiko" }.Select(s => new Game { sName = s, sBranch = Resources.KoH }));
+            cGames.lGames.Add(new Game { sName = "Scacchi", sBranch = Resources.KoS });
+            ProgramFolder.Write(Path.Combine(ProgramFolder.Files, "Games.xml"), cGames);
+
+            using (fMain f = new fMain())
+            {
+                f.Show();
+                // GGA (4 playoff players) and King of Hearts (2) are offered, the branches with none are not.
+                Assert.Equal(new[] { Resources.GGA, Resources.KingOfHearts }, PlayoffMenu(f).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                ProgramFolder.Answer<fPlayoff>(fp =>
+                {
+                    ListView lv = ProgramFolder.Find<ListView>(fp, "lvPlayoffGames");
+                    Assert.Equal(new[] { "Catan", "Risiko" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    foreach (string sGame in new[] { "Catan", "Risiko" })
+                    {
+                        lv.Items.Cast<ListViewItem>().First(i => i.Text == sGame).Selected = true;
+                        Raise(fp, "lvPlayoffGames_MouseDoubleClick", lv, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    }
+                    TreeView tv = ProgramFolder.Find<TreeView>(fp, "tvPlayoff");
+                    tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                    ((ContextMenuStrip)tv.ContextMenuStrip).Items["tsmiSemifinal"].PerformClick();
+                    ProgramFolder.Find<Button>(fp, "bOk").PerformClick();
+                });
+                PlayoffMenu(f).DropDownItems[1].PerformClick();
+
+                Playoff cPlayoff = ProgramFolder.Read<Playoff>(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts));
+                Assert.Equal(new[] { "Catan", "Risiko" }, cPlayoff.lPlayoffGames.Select(g => g.sName));
+                Assert.All(cPlayoff.lPlayoffGames, g => Assert.Equal(Resources.KoH, g.sBranch));
+                Assert.Equal(new[] { true, false }, cPlayoff.lPlayoffGames.Select(g => g.bPlayoffSemifinalOnly));
+                // The tree shows the playoff with its games, and the menu its ranking.
+                TreeNode tnPlayoff = ProgramFolder.Find<TreeView>(f, "tvGGA").Nodes[Resources.ToPlayoff + Resources.KingOfHearts];
+                Assert.Equal(new[] { "Catan", "Risiko" }, tnPlayoff.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { Resources.KingOfHearts }, RankingsMenu(f).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void PlacingsEnteredInAPlayoffGameAreSavedInThePlayoffFileAndRanked()
+        {
+            ProgramFolder.Reset();
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), Season());
+            Players cPlayers = new Players();
+            cPlayers.lPlayers.AddRange(new[] { "A", "B", "C", "D" }.Select(s => new Player { sLastName = s, sName = "X" }));
+            ProgramFolder.Write(Path.Combine(ProgramFolder.Files, "Players.xml"), cPlayers);
+            Playoff cPlayoff = Withdrawn();
+            cPlayoff.lPlayoffGames.Add(Game("Semi", true));
+            ProgramFolder.Write(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts), cPlayoff);
+
+            using (fMain f = new fMain())
+            {
+                f.Show();
+                typeof(fMain).GetField("mbIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
+                ProgramFolder.Answer<fResults>(fr =>
+                {
+                    ListView lv = ProgramFolder.Find<ListView>(fr, "lvResults");
+                    // Only the seeds of the regular ranking are offered.
+                    Assert.Equal(new[] { "A", "B" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).OrderBy(s => s));
+                    ProgramFolder.Answer<fScore>(fs => Raise(fs.GetLabel(2), "OnClick", EventArgs.Empty));
+                    ProgramFolder.Answer<fScore>(fs => Raise(fs.GetLabel(1), "OnClick", EventArgs.Empty));
+                    // The placings are entered after this answer, as fScore is modal.
+                    fr.BeginInvoke((Action)(() =>
+                    {
+                        foreach (string sLastName in new[] { "A", "B" })
+                        {
+                            lv.Items.Cast<ListViewItem>().First(i => i.SubItems[2].Text == sLastName).Selected = true;
+                            Raise(lv, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                        }
+                        ProgramFolder.Find<Button>(fr, "bOk").PerformClick();
+                    }));
+                });
+                TreeNode tnGame = ProgramFolder.Find<TreeView>(f, "tvGGA").Nodes[Resources.ToPlayoff + Resources.KingOfHearts].Nodes[0];
+                Raise(f, "tvGGA_PlayoffGameDoubleClick", f, new TreeNodeMouseClickEventArgs(tnGame, MouseButtons.Left, 2, 0, 0));
+
+                cPlayoff = ProgramFolder.Read<Playoff>(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts));
+                Assert.Equal(new[] { "A 02", "B 01" }, cPlayoff.lPlayoffGames[0].lGGAGameRankings.Select(r => r.sLastName + " " + r.sRanking).OrderBy(s => s));
+
+                // The playoff ranking: start points plus the semifinal's points.
+                string[] asRows = null;
+                ProgramFolder.Answer<fGGARanking>(fg =>
+                {
+                    asRows = ProgramFolder.Find<ListView>(fg, "lvStatusPlayoff").Items.Cast<ListViewItem>()
+                        .Select(i => i.SubItems[1].Text + " " + i.SubItems[5].Text.Trim()).ToArray();
+                    fg.Close();
+                });
+                RankingsMenu(f).DropDownItems[0].PerformClick();
+                Assert.Equal(new[] { "A 101", "B 53" }, asRows);
+            }
+            ProgramFolder.AssertAllAnswered();
         }
     }
 }
