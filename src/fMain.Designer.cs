@@ -18,6 +18,7 @@ namespace Galviren
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPlayers = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPlayoff = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
@@ -27,6 +28,7 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiPlayers);
             this.msMain.Items.Add(this.tsmiPlayoff);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -45,6 +47,12 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // tsmiPlayers
+            // 
+            this.tsmiPlayers.Name = "tsmiPlayers";
+            this.tsmiPlayers.Text = "&Giocatori";
+            this.tsmiPlayers.Click += new System.EventHandler(this.tsmiPlayers_Click);
             // 
             // tsmiPlayoff
             // 
@@ -82,6 +90,7 @@ namespace Galviren
         private System.Windows.Forms.MenuStrip msMain;
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPlayers;
         private System.Windows.Forms.ToolStripMenuItem tsmiPlayoff;
         private System.Windows.Forms.TreeView tvGGA;
     }
