@@ -41,6 +41,7 @@ namespace Galviren
             this.tsmiStatisticsRankingKingOfClubs = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiStatisticsRankingKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiHallOfFame = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPlayoff = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -51,6 +52,7 @@ namespace Galviren
             this.tsmiFile});
             this.msMain.Items.Add(this.tsmiInfo);
             this.msMain.Items.Add(this.tsmiPlayers);
+            this.msMain.Items.Add(this.tsmiPlayoff);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -245,6 +247,11 @@ namespace Galviren
             this.tsmiHallOfFame.Text = "&Albo d'oro";
             this.tsmiHallOfFame.Click += new System.EventHandler(this.tsmiHallOfFame_Click);
             // 
+            // tsmiPlayoff
+            // 
+            this.tsmiPlayoff.Name = "tsmiPlayoff";
+            this.tsmiPlayoff.Text = "&Playoff";
+            // 
             // tvGGA
             // 
             this.tvGGA.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -253,6 +260,7 @@ namespace Galviren
             this.tvGGA.Name = "tvGGA";
             this.tvGGA.Size = new System.Drawing.Size(784, 537);
             this.tvGGA.TabIndex = 1;
+            this.tvGGA.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvGGA_PlayoffGameDoubleClick);
             // 
             // fMain
             // 
@@ -279,6 +287,7 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiRegressionTest;
         private System.Windows.Forms.ToolStripMenuItem tsmiAbout;
         private System.Windows.Forms.ToolStripMenuItem tsmiPlayers;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPlayoff;
         private System.Windows.Forms.TreeView tvGGA;
         private System.Windows.Forms.ToolStripMenuItem tsmiStatistics;
         private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsGeneral;
