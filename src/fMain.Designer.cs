@@ -18,6 +18,7 @@ namespace Galviren
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiUpdates = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -26,6 +27,7 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiUpdates);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -43,6 +45,12 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // tsmiUpdates
+            // 
+            this.tsmiUpdates.Name = "tsmiUpdates";
+            this.tsmiUpdates.Text = "&Aggiornamenti";
+            this.tsmiUpdates.Click += new System.EventHandler(this.tsmiUpdates_Click);
             // 
             // tvGGA
             // 
@@ -74,6 +82,7 @@ namespace Galviren
         private System.Windows.Forms.MenuStrip msMain;
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiUpdates;
         private System.Windows.Forms.TreeView tvGGA;
     }
 }

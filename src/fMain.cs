@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -60,6 +61,7 @@ namespace Galviren
                 mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
             }
             ShowGGA();
+            CheckUpdates();
         }
 
         #region File names
@@ -185,6 +187,117 @@ namespace Galviren
                 tvGGA.ExpandAll();
             }
             tvGGA.EndUpdate();
+        }
+
+        #endregion
+
+        #region Updates
+
+        /// <summary>
+        /// Version of each file on the server (file name → date, or a program's version); fUpdates records its uploads here.
+        /// </summary>
+        private Hashtable mhtFilesVersion = new Hashtable();
+
+        /// <summary>
+        /// At start: fetches the server's listing; then downloads without showing anything when the data
+        /// are updated automatically, or else offers the updates window when the server holds newer files.
+        /// </summary>
+        private void CheckUpdates()
+        {
+            if (!mcSettings.bCheckProgramUpdates || !SearchUpdates())
+            {
+                return;
+            }
+
+            if (mcSettings.bAutomaticDataUpdates)
+            {
+                using (fUpdates fAuto = NewUpdates(true))
+                {
+                    fAuto.SetVisible(false);
+                    fAuto.ShowDialog();
+                }
+                ReloadData();
+                return;
+            }
+
+            foreach (DictionaryEntry deFile in mhtFilesVersion)
+            {
+                DateTime dtVersion;
+                string sPath = Array.Find(new string[] { msGGAFilesPath, msCircuitsFilesPath, msFilesPath }, s => File.Exists(Path.Combine(s, deFile.Key.ToString())));
+                if (DateTime.TryParse(deFile.Value.ToString(), out dtVersion) && (sPath == null || File.GetLastWriteTime(Path.Combine(sPath, deFile.Key.ToString())) < dtVersion))
+                {
+                    if (MessageBox.Show(Resources.MsgUpdateFound, Resources.MsgWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        ShowUpdates();
+                    }
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills mhtFilesVersion from the server's listing; false, after saying so, when that fails.
+        /// </summary>
+        private bool SearchUpdates()
+        {
+            try
+            {
+                mhtFilesVersion.Clear();
+                foreach (Labyrinth.DocumentVersion cDocument in new Labyrinth.WSGalviren().GetDocumentsVersion())
+                {
+                    mhtFilesVersion[cDocument.Name] = cDocument.Version;
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.UpdateSearchError);
+                return false;
+            }
+            return true;
+        }
+
+        private fUpdates NewUpdates(bool bAuto)
+        {
+            Players cUpdatesPlayers = new Players();
+            return new fUpdates("Galviren", mbIsAdmin, mhtFilesVersion, milImages, mcSettings, cUpdatesPlayers, msGamesFilename, Path.Combine(msFilesPath, "Players.xml"), mcGGA != null ? mcGGA.iYear : 0, Width, Height, bAuto);
+        }
+
+        private void ShowUpdates()
+        {
+            using (fUpdates fUpdate = NewUpdates(false))
+            {
+                if (fUpdate.ShowDialog() == DialogResult.OK)
+                {
+                    ReloadData();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reloads the games, the players and the current season (the newest when there was none).
+        /// </summary>
+        private void ReloadData()
+        {
+            mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
+            string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
+            Array.Sort(asGGAFiles);
+            if (mcGGA != null)
+            {
+                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+            }
+            else if (asGGAFiles.Length > 0)
+            {
+                mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
+            }
+            ShowGGA();
+        }
+
+        private void tsmiUpdates_Click(object sender, EventArgs e)
+        {
+            if (SearchUpdates())
+            {
+                ShowUpdates();
+            }
         }
 
         #endregion

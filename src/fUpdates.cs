@@ -17,7 +17,7 @@ namespace Galviren
     {
         #region Parameters
 
-        private string mFTP = "https://www.updates.example/public/Galviren/";
+        private string mFTP = System.Configuration.ConfigurationManager.AppSettings["UpdateAddress"] ?? "https://www.updates.example/public/Galviren/";
         private bool mbIsAdmin;
         private bool mbAuto;
         private Settings mcSettings;
@@ -281,7 +281,7 @@ namespace Galviren
             int iRV2 = 0;
             int iRV3 = 0;
 
-            foreach (ListViewItem lvAdd in lvUpdates.Items)
+            foreach (ListViewItem lvAdd in new ArrayList(lvUpdates.Items))   // a copy, since rows are removed on the way
             {
                 if (mhtFilesVersion.Contains(lvAdd.SubItems[1].Text))
                 {

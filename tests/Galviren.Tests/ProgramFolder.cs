@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
@@ -72,6 +73,19 @@ namespace Galviren.Tests
         {
             Answer(f => f.GetType().Name == "MessageBoxForm",
                 f => f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == sButton).PerformClick());
+        }
+
+        /// <summary>
+        /// Queues a click on the button with that text in the next message box, adding what the box
+        /// says to lTexts.
+        /// </summary>
+        public static void AnswerMessageBox(string sButton, List<string> lTexts)
+        {
+            Answer(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                lTexts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == sButton).PerformClick();
+            });
         }
 
         private static void Answer(Func<Form, bool> fIs, Action<Form> act)

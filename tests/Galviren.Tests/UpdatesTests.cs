@@ -1,0 +1,219 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Galviren.Properties;
+using Xunit;
+
+namespace Galviren.Tests
+{
+    public class UpdatesTests
+    {
+        /// <summary>
+        /// The update address pointed at a new folder of this machine (or at sAddress) while the test runs.
+        /// </summary>
+        private sealed class Server : IDisposable
+        {
+            public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "galviren-server-" + Guid.NewGuid().ToString("N"));
+            private readonly string msOldAddress = ConfigurationManager.AppSettings["UpdateAddress"];
+
+            public Server(string sAddress = null)
+            {
+                ConfigurationManager.AppSettings.Set("UpdateAddress", sAddress ?? new Uri(Path + "/").AbsoluteUri);
+                Directory.CreateDirectory(System.IO.Path.Combine(ProgramFolder.Files, "Circuits"));
+                Directory.CreateDirectory(Temp);
+            }
+
+            public void Dispose()
+            {
+                ConfigurationManager.AppSettings.Set("UpdateAddress", msOldAddress);
+                if (Directory.Exists(Path))
+                {
+                    Directory.Delete(Path, true);
+                }
+            }
+        }
+
+        private static string Temp => Path.Combine(ProgramFolder.Path, "Temp");
+
+        private static GGA Season()
+        {
+            GGA cGGA = new GGA { iYear = 2024 };
+            cGGA.lGGAScores.AddRange(new[] { new GGAScore { iRanking = 1, dValue = 10 }, new GGAScore { iRanking = 2, dValue = 6 }, new GGAScore { iRanking = 3, dValue = 3 } });
+            string[][] aasGames = { new[] { "Catan", Resources.KoH, "Rossi", "Bianchi", "Verdi" }, new[] { "Scacchi", Resources.KoS, "Verdi", "Rossi", "Bianchi" }, new[] { "Risiko", Resources.KoH, "Verdi", "Bianchi", "Rossi" } };
+            foreach (string[] asGame in aasGames)
+            {
+                GGAGame cGame = new GGAGame { sName = asGame[0], sBranch = asGame[1] };
+                for (int i = 2; i < asGame.Length; i++)
+                {
+                    cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = asGame[i], sName = "A", sRanking = (i - 1).ToString() });
+                }
+                cGGA.lGGAGames.Add(cGame);
+            }
+            return cGGA;
+        }
+
+        private static fUpdates Updates(Hashtable htVersions, Settings cSettings, bool bIsAdmin)
+        {
+            return new fUpdates("Galviren", bIsAdmin, htVersions, new ImageList(), cSettings, new Players(), Path.Combine(ProgramFolder.Files, "Games.xml"), Path.Combine(ProgramFolder.Files, "Players.xml"), 2024, 800, 600);
+        }
+
+        private static ListViewItem Row(fUpdates f, string sFile)
+        {
+            return ProgramFolder.Find<ListView>(f, "lvUpdates").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == sFile);
+        }
+
+        [Fact]
+        public void UploadAsAdminReachesTheServerAndAnotherFolderDownloadsItAtStart()
+        {
+            ProgramFolder.Reset();
+            using (Server cServer = new Server())
+            {
+                string sSeason = fMain.GetGGAFilename(ProgramFolder.GGA, 2024);
+                string sPlayoff = fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.GGA);
+                ProgramFolder.Write(sSeason, Season());
+                ProgramFolder.Write(sPlayoff, new Playoff { iYear = 2024 });
+                DateTime dtSeason = new DateTime(2024, 5, 1, 10, 0, 0);
+                File.SetLastWriteTime(sSeason, dtSeason);
+                Hashtable htVersions = new Hashtable();
+
+                using (fUpdates f = Updates(htVersions, new Settings { sWebsiteUsername = "club", sWebsitePassword = "secret" }, true))
+                {
+                    f.Show();
+                    ProgramFolder.AnswerMessageBox("Yes");
+                    ProgramFolder.Find<Button>(f, "bUpload").PerformClick();
+                    Assert.Equal(Resources.UpdateDataOk, Row(f, "Galviren.2024.xml").SubItems[4].Text);
+                }
+                Assert.Equal(dtSeason, File.GetLastWriteTime(fMain.GetGGAFilename(cServer.Path, 2024)));
+                Assert.Equal(dtSeason, Convert.ToDateTime(htVersions["Galviren.2024.xml"]));
+                DateTime dtPlayoff = File.GetLastWriteTime(fMain.GetPlayoffFilename(cServer.Path, 2024, RankingType.GGA));
+                XmlDocument xmlWebsite = new XmlDocument();
+                xmlWebsite.Load(Path.Combine(cServer.Path, "Galviren", "GGA.2023-2024.xml"));
+                Assert.Equal(3, xmlWebsite.SelectNodes("/Rankings/GGA/RegularSeason/Player").Count);
+
+                // Another program folder, checking and updating at start (the settings' defaults)
+                ProgramFolder.Reset();
+                using (fMain f = new fMain())
+                {
+                    Assert.Contains("2023-2024", f.Text);
+                }
+                Assert.Equal(dtSeason, File.GetLastWriteTime(sSeason));
+                Assert.Equal(dtPlayoff, File.GetLastWriteTime(sPlayoff));
+                ProgramFolder.AssertAllAnswered();
+            }
+        }
+
+        [Fact]
+        public void StartReportsAFailedSearchOrOffersNewerFilesAndTheMenuDownloadsAndReloads()
+        {
+            List<string> lMessages = new List<string>();
+            ProgramFolder.Reset();
+            using (new Server("not an address"))
+            {
+                ProgramFolder.AnswerMessageBox("OK", lMessages);
+                new fMain().Dispose();
+            }
+
+            using (Server cServer = new Server())
+            {
+                ProgramFolder.Write(Path.Combine(ProgramFolder.Files, Resources.Settings), new Settings { bAutomaticDataUpdates = false });
+                Directory.CreateDirectory(cServer.Path);
+                ProgramFolder.Write(fMain.GetGGAFilename(cServer.Path, 2024), Season());
+                ProgramFolder.AnswerMessageBox("No", lMessages);
+                using (fMain f = new fMain())
+                {
+                    f.Show();
+                    Assert.DoesNotContain("2024", f.Text);
+
+                    ProgramFolder.Answer<fUpdates>(u =>
+                    {
+                        ProgramFolder.Find<Button>(u, "bDownload").PerformClick();
+                        ProgramFolder.Find<Button>(u, "bOk").PerformClick();
+                    });
+                    f.MainMenuStrip.Items.Find("tsmiUpdates", true)[0].PerformClick();
+                    Assert.Contains("2023-2024", f.Text);
+                }
+            }
+            Assert.Equal(new[] { Resources.UpdateSearchError, Resources.MsgUpdateFound }, lMessages);
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void WebsiteRankingFilesHoldTheComputedRankings()
+        {
+            ProgramFolder.Reset();
+            Directory.CreateDirectory(Temp);
+            Settings cSettings = new Settings();
+            Players cPlayers = new Players();
+            GGA cGGA = Season();
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), cGGA);
+            WebSiteRankingGenerator cGenerator = new WebSiteRankingGenerator(cSettings, cPlayers, Temp, ProgramFolder.GGA);
+
+            Assert.True(cGenerator.Save(2024));
+            CalculateGGARanking cRanking = new CalculateGGARanking(cSettings, cPlayers, cGGA, RankingType.GGA);
+            Assert.Equal(cRanking.GetScores(RankingType.GGA).Take(cRanking.GetScoreCount()).Select(p => p.sLastName + " " + p.sName + " " + p.iRanking + " " + p.dTotalScore),
+                Players(cGenerator.GetFile(), "/Rankings/GGA/RegularSeason/Player", "Total"));
+
+            Circuit cCircuit = new Circuit { iYear = 2024, iCircuitTotalRounds = 2, iCircuitValidRounds = 2 };
+            string[][] aasScores = { new[] { "Rossi", "3", "Verdi", "5", "Bianchi", "1" }, new[] { "Rossi", "4", "Bianchi", "2" } };
+            foreach (string[] asScores in aasScores)
+            {
+                CircuitGame cGame = new CircuitGame { sName = "Burraco" };
+                for (int i = 0; i < asScores.Length; i += 2)
+                {
+                    cGame.lCircuitGameScore.Add(new CircuitGameScore { sLastName1 = asScores[i], sName1 = "A", sScore = asScores[i + 1] });
+                }
+                cCircuit.lCircuitGames.Add(cGame);
+            }
+            string sCircuit = Path.Combine(ProgramFolder.Files, "Circuits", "Bubo.Spring.2024.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(sCircuit));
+            ProgramFolder.Write(sCircuit, cCircuit);
+
+            Assert.True(cGenerator.Save(sCircuit));
+            Assert.Equal(Path.Combine(Temp, "Circuit.Spring.2023-2024.xml"), cGenerator.GetFile());
+            Assert.Equal(new CalculateCircuitRanking(cPlayers, cCircuit).CalculateScore().Select(p => p.sLastName1 + " " + p.sName1 + " " + p.iRanking + " " + p.dScore),
+                Players(cGenerator.GetFile(), "/Rankings/Player", "Score"));
+        }
+
+        private static IEnumerable<string> Players(string sFile, string sPath, string sScore)
+        {
+            XmlDocument xmlFile = new XmlDocument();
+            xmlFile.Load(sFile);
+            return xmlFile.SelectNodes(sPath).Cast<XmlElement>().Select(x => x.InnerText + " " + x.GetAttribute("Ranking") + " " + x.GetAttribute(sScore)).ToList();
+        }
+
+        [Fact]
+        public void UploadWithoutWebsiteUserIsRefusedAndADownloadOfNothingIsAnError()
+        {
+            List<string> lMessages = new List<string>();
+            ProgramFolder.Reset();
+            using (Server cServer = new Server())
+            {
+                ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), Season());
+                using (fUpdates f = Updates(new Hashtable(), new Settings(), true))
+                {
+                    f.Show();
+                    ProgramFolder.AnswerMessageBox("Yes");
+                    ProgramFolder.AnswerMessageBox("OK", lMessages);
+                    ProgramFolder.Find<Button>(f, "bUpload").PerformClick();
+                    Assert.Equal(Resources.UpdateUploadError, Row(f, "Galviren.2024.xml").SubItems[4].Text);
+                }
+                Assert.Equal(new[] { Resources.SaveParametersNotValid }, lMessages);
+                Assert.False(Directory.Exists(cServer.Path));
+
+                using (fUpdates f = Updates(new Hashtable { { "Galviren.2023.xml", DateTime.Now.ToString() } }, new Settings(), false))
+                {
+                    f.Show();
+                    ProgramFolder.Find<Button>(f, "bDownload").PerformClick();
+                    Assert.Equal(Resources.UpdateDownloadError, Row(f, "Galviren.2023.xml").SubItems[4].Text);
+                }
+                Assert.False(File.Exists(fMain.GetGGAFilename(ProgramFolder.GGA, 2023)));
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+    }
+}
