@@ -274,7 +274,7 @@ namespace Galviren
         }
 
         /// <summary>
-        /// Reloads the games, the players and the current season (the newest when there was none).
+        /// Reloads the games and the current season (the newest when there was none).
         /// </summary>
         private void ReloadData()
         {

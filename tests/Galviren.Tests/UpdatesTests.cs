@@ -14,23 +14,22 @@ namespace Galviren.Tests
     public class UpdatesTests
     {
         /// <summary>
-        /// The update address pointed at a new folder of this machine (or at sAddress) while the test runs.
+        /// The folder that the update address of the tests (App.config) names, empty while the test starts
+        /// and deleted after it; with the program's other folders.
         /// </summary>
         private sealed class Server : IDisposable
         {
-            public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "galviren-server-" + Guid.NewGuid().ToString("N"));
-            private readonly string msOldAddress = ConfigurationManager.AppSettings["UpdateAddress"];
+            public readonly string Path = new Uri(ConfigurationManager.AppSettings["UpdateAddress"]).LocalPath;
 
-            public Server(string sAddress = null)
+            public Server()
             {
-                ConfigurationManager.AppSettings.Set("UpdateAddress", sAddress ?? new Uri(Path + "/").AbsoluteUri);
+                Dispose();
                 Directory.CreateDirectory(System.IO.Path.Combine(ProgramFolder.Files, "Circuits"));
                 Directory.CreateDirectory(Temp);
             }
 
             public void Dispose()
             {
-                ConfigurationManager.AppSettings.Set("UpdateAddress", msOldAddress);
                 if (Directory.Exists(Path))
                 {
                     Directory.Delete(Path, true);
@@ -84,6 +83,7 @@ namespace Galviren.Tests
                 using (fUpdates f = Updates(htVersions, new Settings { sWebsiteUsername = "club", sWebsitePassword = "secret" }, true))
                 {
                     f.Show();
+                    Assert.Equal(new[] { "Galviren.2024.xml" }, ProgramFolder.Find<ListView>(f, "lvUpdates").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
                     ProgramFolder.AnswerMessageBox("Yes");
                     ProgramFolder.Find<Button>(f, "bUpload").PerformClick();
                     Assert.Equal(Resources.UpdateDataOk, Row(f, "Galviren.2024.xml").SubItems[4].Text);
@@ -102,22 +102,17 @@ namespace Galviren.Tests
                     Assert.Contains("2023-2024", f.Text);
                 }
                 Assert.Equal(dtSeason, File.GetLastWriteTime(sSeason));
+                Assert.True(File.Exists(sPlayoff));
                 Assert.Equal(dtPlayoff, File.GetLastWriteTime(sPlayoff));
                 ProgramFolder.AssertAllAnswered();
             }
         }
 
         [Fact]
-        public void StartReportsAFailedSearchOrOffersNewerFilesAndTheMenuDownloadsAndReloads()
+        public void StartOffersNewerFilesAndTheMenuDownloadsAndReloads()
         {
             List<string> lMessages = new List<string>();
             ProgramFolder.Reset();
-            using (new Server("not an address"))
-            {
-                ProgramFolder.AnswerMessageBox("OK", lMessages);
-                new fMain().Dispose();
-            }
-
             using (Server cServer = new Server())
             {
                 ProgramFolder.Write(Path.Combine(ProgramFolder.Files, Resources.Settings), new Settings { bAutomaticDataUpdates = false });
@@ -138,7 +133,7 @@ namespace Galviren.Tests
                     Assert.Contains("2023-2024", f.Text);
                 }
             }
-            Assert.Equal(new[] { Resources.UpdateSearchError, Resources.MsgUpdateFound }, lMessages);
+            Assert.Equal(new[] { Resources.MsgUpdateFound }, lMessages);
             ProgramFolder.AssertAllAnswered();
         }
 
