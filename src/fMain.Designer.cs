@@ -42,6 +42,7 @@ namespace Galviren
             this.tsmiStatisticsRankingKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiHallOfFame = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiPlayoff = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiUpdates = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
@@ -53,6 +54,7 @@ namespace Galviren
             this.msMain.Items.Add(this.tsmiInfo);
             this.msMain.Items.Add(this.tsmiPlayers);
             this.msMain.Items.Add(this.tsmiPlayoff);
+            this.msMain.Items.Add(this.tsmiUpdates);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -251,6 +253,11 @@ namespace Galviren
             // 
             this.tsmiPlayoff.Name = "tsmiPlayoff";
             this.tsmiPlayoff.Text = "&Playoff";
+            // tsmiUpdates
+            // 
+            this.tsmiUpdates.Name = "tsmiUpdates";
+            this.tsmiUpdates.Text = "&Aggiornamenti";
+            this.tsmiUpdates.Click += new System.EventHandler(this.tsmiUpdates_Click);
             // 
             // tvGGA
             // 
@@ -288,6 +295,7 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiAbout;
         private System.Windows.Forms.ToolStripMenuItem tsmiPlayers;
         private System.Windows.Forms.ToolStripMenuItem tsmiPlayoff;
+        private System.Windows.Forms.ToolStripMenuItem tsmiUpdates;
         private System.Windows.Forms.TreeView tvGGA;
         private System.Windows.Forms.ToolStripMenuItem tsmiStatistics;
         private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsGeneral;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -56,17 +57,9 @@ namespace Galviren
             ProtectionManager cProtectionManager = new ProtectionManager();
             mcSettings.sMailSMTPPassword = cProtectionManager.DeCrypt(mcSettings.sMailSMTPPassword);
             mcSettings.sWebsitePassword = cProtectionManager.DeCrypt(mcSettings.sWebsitePassword);
-            mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
             mcPlayersManager = new PlayersManager(msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"));
-            mcPlayersManager.LoadPlayers(ref mcPlayers);
-
-            string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
-            Array.Sort(asGGAFiles);
-            if (asGGAFiles.Length > 0)
-            {
-                mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
-            }
-            ShowGGA();
+            ReloadData();
+            CheckUpdates();
         }
 
         #region File names
@@ -169,6 +162,26 @@ namespace Galviren
         #endregion
 
         #region Season
+
+        /// <summary>
+        /// Reloads the games, the players and the current season (the newest when there was none).
+        /// </summary>
+        private void ReloadData()
+        {
+            mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
+            string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
+            Array.Sort(asGGAFiles);
+            if (mcGGA != null)
+            {
+                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+            }
+            else if (asGGAFiles.Length > 0)
+            {
+                mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
+            }
+            ShowGGA();
+        }
 
         /// <summary>
         /// Shows the current season: its years and status in the title, its games under their branches.
@@ -366,6 +379,97 @@ namespace Galviren
                 cGame.sName, cGame.bPlayoffSemifinalOnly, rtRankingType, Width, Height).ShowDialog(this);
             mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
             ShowGGA();
+        }
+
+        #endregion
+
+        #region Updates
+
+        /// <summary>
+        /// Version of each file on the server (file name → date, or a program's version); fUpdates records its uploads here.
+        /// </summary>
+        private Hashtable mhtFilesVersion = new Hashtable();
+
+        /// <summary>
+        /// At start: fetches the server's listing; then downloads without showing anything when the data
+        /// are updated automatically, or else offers the updates window when the server holds newer files.
+        /// </summary>
+        private void CheckUpdates()
+        {
+            if (!mcSettings.bCheckProgramUpdates || !SearchUpdates())
+            {
+                return;
+            }
+
+            if (mcSettings.bAutomaticDataUpdates)
+            {
+                using (fUpdates fAuto = NewUpdates(true))
+                {
+                    fAuto.SetVisible(false);
+                    fAuto.ShowDialog();
+                }
+                ReloadData();
+                return;
+            }
+
+            foreach (DictionaryEntry deFile in mhtFilesVersion)
+            {
+                DateTime dtVersion;
+                string sPath = Array.Find(new string[] { msGGAFilesPath, msCircuitsFilesPath, msFilesPath }, s => File.Exists(Path.Combine(s, deFile.Key.ToString())));
+                if (DateTime.TryParse(deFile.Value.ToString(), out dtVersion) && (sPath == null || File.GetLastWriteTime(Path.Combine(sPath, deFile.Key.ToString())) < dtVersion))
+                {
+                    if (MessageBox.Show(Resources.MsgUpdateFound, Resources.MsgWarning, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        ShowUpdates();
+                    }
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills mhtFilesVersion from the server's listing; false, after saying so, when that fails.
+        /// </summary>
+        private bool SearchUpdates()
+        {
+            try
+            {
+                mhtFilesVersion.Clear();
+                foreach (Labyrinth.DocumentVersion cDocument in new Labyrinth.WSGalviren().GetDocumentsVersion())
+                {
+                    mhtFilesVersion[cDocument.Name] = cDocument.Version;
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Resources.UpdateSearchError);
+                return false;
+            }
+            return true;
+        }
+
+        private fUpdates NewUpdates(bool bAuto)
+        {
+            return new fUpdates("Galviren", mbIsAdmin, mhtFilesVersion, milImages, mcSettings, mcPlayers, msGamesFilename, Path.Combine(msFilesPath, "Players.xml"), mcGGA != null ? mcGGA.iYear : 0, Width, Height, bAuto);
+        }
+
+        private void ShowUpdates()
+        {
+            using (fUpdates fUpdate = NewUpdates(false))
+            {
+                if (fUpdate.ShowDialog() == DialogResult.OK)
+                {
+                    ReloadData();
+                }
+            }
+        }
+
+        private void tsmiUpdates_Click(object sender, EventArgs e)
+        {
+            if (SearchUpdates())
+            {
+                ShowUpdates();
+            }
         }
 
         #endregion
