@@ -212,13 +212,6 @@ namespace Galviren
         lvGGAKoDScores.Items.Add(row.ToString("00")).SubItems.Add("0");
         lvGGAKoCScores.Items.Add(row.ToString("00")).SubItems.Add("0");
         lvGGAKoSScores.Items.Add(row.ToString("00")).SubItems.Add("0");
-        if (row <= 8)
-        {
-          lvGGAStartPlayoffScores.Items.Add(row.ToString("00")).SubItems.Add("0");
-          lvStatusPlayoffScores.Items.Add(row.ToString("00")).SubItems.Add("0");
-          lvBranchesStartPlayoffScores.Items.Add(row.ToString("00")).SubItems.Add("0");
-          lvBranchesPlayoffScores.Items.Add(row.ToString("00")).SubItems.Add("0");
-        }
       }
       foreach (GGAScore cScore in mcGGA.lGGAScores)
       {
@@ -480,7 +473,7 @@ namespace Galviren
       }
       else return false;
       
-      tvGGA.Nodes.Remove(tnGGAGame);
+      tnGGAGame.Remove();
       
       return true;
     } // RemoveGame()
@@ -985,13 +978,13 @@ namespace Galviren
 
     /// <summary>
     /// While joined, AddGame and RemoveGame use the Diamonds spinner for Clubs games, so the Clubs
-    /// GGA count is zeroed and locked.
+    /// GGA count is zeroed and locked; unjoined, it is free again and counts every Clubs game.
     /// </summary>
     private void cbJoinDiamondsClubs_CheckedChanged(object sender, EventArgs e)
     {
       mbModified = true;
-      nudGGAKingOfClubsValidGames.Value = 0;
-      nudGGAKingOfClubsValidGames.Enabled = false;
+      nudGGAKingOfClubsValidGames.Value = cbJoinDiamondsClubs.Checked ? 0 : nudGGAKingOfClubsValidGames.Maximum;
+      nudGGAKingOfClubsValidGames.Enabled = !cbJoinDiamondsClubs.Checked;
     } // cbJoinDiamondsClubs_CheckedChanged()
 
     /// <summary>

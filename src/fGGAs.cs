@@ -23,6 +23,9 @@ namespace Galviren
         {
             // Inizializzazione componenti
             InitializeComponent();
+            // As CancelButton, bCancel gets DialogResult.Cancel, which closes the dialog even when
+            // bCancel_Click returns to keep it open; without it Escape still clicks bCancel.
+            bCancel.DialogResult = DialogResult.None;
 
             // Above the threshold the dialog is a margin smaller than the caller; otherwise it
             // takes a fixed minimum size.

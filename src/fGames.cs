@@ -297,9 +297,9 @@ namespace Galviren
             {
                 // MultiSelect is off, so at most one item is selected.
                 ListViewItem lviGame = lvGames.SelectedItems[0];
-                string sOldBranch = lviGame.Group.Header;
+                string sOldBranch = GetBranch(lviGame);
                 string sOldName = lviGame.SubItems[0].Text;
-                fGame cGame = new fGame(sOldBranch, sOldName);
+                fGame cGame = new fGame(lviGame.Group.Header, sOldName);
                 if (cGame.ShowDialog(this) == DialogResult.OK)
                 {
                     Tuple<string, string> tuGame = cGame.GetGame();
@@ -335,17 +335,25 @@ namespace Galviren
             }
         }
         /// <summary>
-        /// Returns true when an item's group header and name both equal the arguments. Comparison
+        /// Returns true when an item's branch code and name both equal the arguments. Comparison
         /// is exact and case-sensitive.
         /// </summary>
         private bool CheckGame(string sBranch, string sName)
         {
             foreach (ListViewItem lvi in lvGames.Items)
             {
-                if (lvi.Group.Header == sBranch && lvi.SubItems[0].Text == sName)
+                if (GetBranch(lvi) == sBranch && lvi.SubItems[0].Text == sName)
                     return true;
             }
             return false;
+        }
+        /// <summary>
+        /// The branch code of the item's group, as fGame.GetGame returns it.
+        /// </summary>
+        private string GetBranch(ListViewItem lviGame)
+        {
+            string[] asBranches = { Properties.Resources.KoH, Properties.Resources.KoD, Properties.Resources.KoC, Properties.Resources.KoS };
+            return asBranches[lvGames.Groups.IndexOf(lviGame.Group)];
         }
 
         private System.ComponentModel.IContainer components;
