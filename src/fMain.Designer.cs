@@ -19,6 +19,9 @@ namespace Galviren
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
+            this.tsmiGGAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiGames = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -26,6 +29,9 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiGGAs);
+            this.msMain.Items.Add(this.tsmiGames);
+            this.msMain.Items.Add(this.tsmiSettings);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -43,6 +49,24 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // tsmiGGAs
+            // 
+            this.tsmiGGAs.Name = "tsmiGGAs";
+            this.tsmiGGAs.Text = "&Stagioni";
+            this.tsmiGGAs.Click += new System.EventHandler(this.tsmiGGAs_Click);
+            // 
+            // tsmiGames
+            // 
+            this.tsmiGames.Name = "tsmiGames";
+            this.tsmiGames.Text = "&Giochi";
+            this.tsmiGames.Click += new System.EventHandler(this.tsmiGames_Click);
+            // 
+            // tsmiSettings
+            // 
+            this.tsmiSettings.Name = "tsmiSettings";
+            this.tsmiSettings.Text = "&Impostazioni";
+            this.tsmiSettings.Click += new System.EventHandler(this.tsmiSettings_Click);
             // 
             // tvGGA
             // 
@@ -75,5 +99,8 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.TreeView tvGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiGGAs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiGames;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSettings;
     }
 }

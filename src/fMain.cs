@@ -189,6 +189,96 @@ namespace Galviren
 
         #endregion
 
+        #region Seasons, games and settings (issue 3)
+
+        private void tsmiGGAs_Click(object sender, EventArgs e)
+        {
+            int iYear = mcGGA != null ? mcGGA.iYear : 0;
+            fGGAs f = new fGGAs(milImages, mcSettings, mcGames, msGGAFilesPath, iYear, false, Width, Height);
+            if (f.ShowDialog(this) == DialogResult.OK)
+            {
+                iYear = f.GetGGAYear();
+            }
+            // Add, edit and delete change the files while the dialog is open, so the season is
+            // read again whatever the answer.
+            ReloadGGA(iYear);
+        }
+
+        /// <summary>
+        /// Reads the season of the year, or the newest one when that year has no file.
+        /// </summary>
+        private void ReloadGGA(int iYear)
+        {
+            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, iYear));
+            string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
+            Array.Sort(asGGAFiles);
+            if (mcGGA == null && asGGAFiles.Length > 0)
+            {
+                mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
+            }
+            ShowGGA();
+        }
+
+        private void tsmiGames_Click(object sender, EventArgs e)
+        {
+            ModifiedGames cModifiedGames = new ModifiedGames();
+            fGames f = new fGames(milImages, mcGames, cModifiedGames, Width, Height);
+            if (f.ShowDialog(this) == DialogResult.OK)
+            {
+                mcGames = f.GetGames();
+                SaveFile(msGamesFilename, mcGames);
+                UpdateGames(cModifiedGames);
+                ReloadGGA(mcGGA != null ? mcGGA.iYear : 0);
+            }
+        }
+
+        /// <summary>
+        /// Hands renamed or moved games on to every season and playoff file: a game whose old name
+        /// and old branch match a change takes the new ones, the changes applied in their order.
+        /// </summary>
+        private void UpdateGames(ModifiedGames cModifiedGames)
+        {
+            foreach (string sFilename in Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "*" + GetExtension()))
+            {
+                bool bPlayoff = Path.GetFileName(sFilename).StartsWith(GetPlayoffFilenameRoot());
+                GGA cGGA = bPlayoff ? null : LoadFile<GGA>(sFilename);
+                Playoff cPlayoff = bPlayoff ? LoadFile<Playoff>(sFilename) : null;
+                bool bUpdate = false;
+                foreach (ModifiedGame cModifiedGame in cModifiedGames.lModifiedGames)
+                {
+                    foreach (GGAGame cGGAGame in bPlayoff ? cPlayoff.lPlayoffGames : cGGA.lGGAGames)
+                    {
+                        if (cGGAGame.sName == cModifiedGame.sOldName && cGGAGame.sBranch == cModifiedGame.sOldBranch)
+                        {
+                            cGGAGame.sName = cModifiedGame.sName;
+                            cGGAGame.sBranch = cModifiedGame.sBranch;
+                            bUpdate = true;
+                        }
+                    }
+                }
+                if (bUpdate && bPlayoff)
+                {
+                    SaveFile(sFilename, cPlayoff);
+                }
+                else if (bUpdate)
+                {
+                    SaveFile(sFilename, cGGA);
+                }
+            }
+        }
+
+        private void tsmiSettings_Click(object sender, EventArgs e)
+        {
+            fSettings f = new fSettings(mbIsAdmin, mcSettings, Width, Height);
+            if (f.ShowDialog(this) == DialogResult.OK)
+            {
+                mcSettings = f.GetSettings();
+                SaveSettings();
+            }
+        }
+
+        #endregion
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Close();

@@ -52,6 +52,14 @@ namespace Galviren.Tests
         {
             return (T)fForm.Controls.Find(sName, true)[0];
         }
+
+        /// <summary>
+        /// Clicks the main window's menu item of that name.
+        /// </summary>
+        public static void ClickMenu(Form fForm, string sName)
+        {
+            Find<MenuStrip>(fForm, "msMain").Items.Find(sName, true)[0].PerformClick();
+        }
     
         private static readonly Queue<Func<Form, bool>> mqAnswers = new Queue<Func<Form, bool>>();
         private static Timer mtAnswers;
