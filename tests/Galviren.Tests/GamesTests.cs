@@ -72,15 +72,17 @@ namespace Galviren.Tests
         [Fact]
         public void AddingAGameAlreadyInTheCatalogueIsRefused()
         {
+            int iGames;
             using (fGames f = new fGames(new ImageList(), NewGames(), new ModifiedGames(), 800, 600))
             {
                 f.Show();
                 ProgramFolder.Answer(Fill(Resources.KingOfHearts, "Catan"));
                 ProgramFolder.AnswerMessageBox("OK");
                 ProgramFolder.Find<Button>(f, "bAdd").PerformClick();
-                Assert.Equal(2, f.GetGames().lGames.Count);
+                iGames = f.GetGames().lGames.Count;
             }
             ProgramFolder.AssertAllAnswered();
+            Assert.Equal(2, iGames);
         }
     }
 }
