@@ -44,6 +44,9 @@ namespace Galviren
             this.tsmiPlayoff = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiUpdates = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
+            this.tsmiGGAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiGames = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -55,6 +58,9 @@ namespace Galviren
             this.msMain.Items.Add(this.tsmiPlayers);
             this.msMain.Items.Add(this.tsmiPlayoff);
             this.msMain.Items.Add(this.tsmiUpdates);
+            this.msMain.Items.Add(this.tsmiGGAs);
+            this.msMain.Items.Add(this.tsmiGames);
+            this.msMain.Items.Add(this.tsmiSettings);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -258,6 +264,23 @@ namespace Galviren
             this.tsmiUpdates.Name = "tsmiUpdates";
             this.tsmiUpdates.Text = "&Aggiornamenti";
             this.tsmiUpdates.Click += new System.EventHandler(this.tsmiUpdates_Click);
+            // tsmiGGAs
+            // 
+            this.tsmiGGAs.Name = "tsmiGGAs";
+            this.tsmiGGAs.Text = "&Stagioni";
+            this.tsmiGGAs.Click += new System.EventHandler(this.tsmiGGAs_Click);
+            // 
+            // tsmiGames
+            // 
+            this.tsmiGames.Name = "tsmiGames";
+            this.tsmiGames.Text = "&Giochi";
+            this.tsmiGames.Click += new System.EventHandler(this.tsmiGames_Click);
+            // 
+            // tsmiSettings
+            // 
+            this.tsmiSettings.Name = "tsmiSettings";
+            this.tsmiSettings.Text = "&Impostazioni";
+            this.tsmiSettings.Click += new System.EventHandler(this.tsmiSettings_Click);
             // 
             // tvGGA
             // 
@@ -316,5 +339,8 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfClubs;
         private System.Windows.Forms.ToolStripMenuItem tsmiStatisticsRankingKingOfSpades;
         private System.Windows.Forms.ToolStripMenuItem tsmiHallOfFame;
+        private System.Windows.Forms.ToolStripMenuItem tsmiGGAs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiGames;
+        private System.Windows.Forms.ToolStripMenuItem tsmiSettings;
     }
 }
