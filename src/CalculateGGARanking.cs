@@ -215,6 +215,7 @@ namespace Galviren
                 });
 
                 iPosGioc = 0;
+                iCurrentPosition = 0;
                 // iArb numbers only the games that pass the branch filter. It becomes the
                 // two-digit prefix of the bonus keys, so the same woman placing in several games
                 // produces separate entries.
@@ -951,7 +952,7 @@ namespace Galviren
             //Punteggi da assegnare.
             IDictionaryEnumerator itListEnumeratorPlayer = null;
 
-            int iValue = 20;
+            int iValue = 21;
             int iGameValue = 0;
             string sGameValue = string.Empty;
 

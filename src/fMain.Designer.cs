@@ -19,6 +19,12 @@ namespace Galviren
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
+            this.tsmiRankings = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingGGA = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfHearts = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfDiamonds = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfClubs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -26,6 +32,7 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiRankings);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -43,6 +50,37 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // tsmiRankings
+            // 
+            this.tsmiRankings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiRankingGGA,
+            this.tsmiRankingKingOfHearts,
+            this.tsmiRankingKingOfDiamonds,
+            this.tsmiRankingKingOfClubs,
+            this.tsmiRankingKingOfSpades});
+            this.tsmiRankings.Name = "tsmiRankings";
+            this.tsmiRankings.Text = "&Classifiche";
+            this.tsmiRankingGGA.Name = "tsmiRankingGGA";
+            this.tsmiRankingGGA.Tag = Galviren.RankingType.GGA;
+            this.tsmiRankingGGA.Text = "GGA";
+            this.tsmiRankingGGA.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfHearts.Name = "tsmiRankingKingOfHearts";
+            this.tsmiRankingKingOfHearts.Tag = Galviren.RankingType.KingOfHearts;
+            this.tsmiRankingKingOfHearts.Text = "Re di Cuori";
+            this.tsmiRankingKingOfHearts.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfDiamonds.Name = "tsmiRankingKingOfDiamonds";
+            this.tsmiRankingKingOfDiamonds.Tag = Galviren.RankingType.KingOfDiamonds;
+            this.tsmiRankingKingOfDiamonds.Text = "Re di Denari";
+            this.tsmiRankingKingOfDiamonds.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfClubs.Name = "tsmiRankingKingOfClubs";
+            this.tsmiRankingKingOfClubs.Tag = Galviren.RankingType.KingOfClubs;
+            this.tsmiRankingKingOfClubs.Text = "Re di Fiori";
+            this.tsmiRankingKingOfClubs.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfSpades.Name = "tsmiRankingKingOfSpades";
+            this.tsmiRankingKingOfSpades.Tag = Galviren.RankingType.KingOfSpades;
+            this.tsmiRankingKingOfSpades.Text = "Re di Picche";
+            this.tsmiRankingKingOfSpades.Click += new System.EventHandler(this.tsmiRanking_Click);
             // 
             // tvGGA
             // 
@@ -75,5 +113,11 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.TreeView tvGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankings;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfHearts;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfDiamonds;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfClubs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfSpades;
     }
 }

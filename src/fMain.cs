@@ -189,6 +189,27 @@ namespace Galviren
 
         #endregion
 
+        #region Results and rankings (issue 5)
+
+        /// <summary>
+        /// Shows the ranking of the type in the menu item's Tag, with the season's playoff of that type when its file exists.
+        /// </summary>
+        private void tsmiRanking_Click(object sender, EventArgs e)
+        {
+            if (mcGGA == null)
+            {
+                return;
+            }
+            RankingType rtRankingType = (RankingType)((ToolStripItem)sender).Tag;
+            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
+            using (fGGARanking fForm = new fGGARanking(milImages, mcSettings, new Players(), mcGGA, cPlayoff, rtRankingType, Width, Height))
+            {
+                fForm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Close();

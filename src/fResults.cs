@@ -888,6 +888,7 @@ namespace Galviren
             this.Name = "fResults";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Risultati";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.fResults_FormClosing);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
