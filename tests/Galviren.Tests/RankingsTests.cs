@@ -21,7 +21,7 @@ namespace Galviren.Tests
             {
                 string[] asParts = sGame.Split(':');
                 GGAGame cGame = new GGAGame { sBranch = asParts[0], sName = asParts[1] };
-                foreach (string sPlacing in asParts[2].Split(','))
+                foreach (string sPlacing in asParts[2].Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
                 {
                     cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = sPlacing.Split('=')[0], sName = "X", sRanking = sPlacing.Split('=')[1] });
                 }
