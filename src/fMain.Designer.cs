@@ -18,6 +18,7 @@ namespace Galviren
             this.msMain = new System.Windows.Forms.MenuStrip();
             this.tsmiFile = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPlayers = new System.Windows.Forms.ToolStripMenuItem();
             this.tvGGA = new System.Windows.Forms.TreeView();
             this.tsmiRankings = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiRankingGGA = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,6 +33,7 @@ namespace Galviren
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiFile});
+            this.msMain.Items.Add(this.tsmiPlayers);
             this.msMain.Items.Add(this.tsmiRankings);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
@@ -50,6 +52,12 @@ namespace Galviren
             this.tsmiExit.Name = "tsmiExit";
             this.tsmiExit.Text = "&Esci";
             this.tsmiExit.Click += new System.EventHandler(this.tsmiExit_Click);
+            // 
+            // tsmiPlayers
+            // 
+            this.tsmiPlayers.Name = "tsmiPlayers";
+            this.tsmiPlayers.Text = "&Giocatori";
+            this.tsmiPlayers.Click += new System.EventHandler(this.tsmiPlayers_Click);
             // 
             // tsmiRankings
             // 
@@ -90,6 +98,7 @@ namespace Galviren
             this.tvGGA.Name = "tvGGA";
             this.tvGGA.Size = new System.Drawing.Size(784, 537);
             this.tvGGA.TabIndex = 1;
+            this.tvGGA.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvGGA_NodeMouseDoubleClick);
             // 
             // fMain
             // 
@@ -112,6 +121,7 @@ namespace Galviren
         private System.Windows.Forms.MenuStrip msMain;
         private System.Windows.Forms.ToolStripMenuItem tsmiFile;
         private System.Windows.Forms.ToolStripMenuItem tsmiExit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPlayers;
         private System.Windows.Forms.TreeView tvGGA;
         private System.Windows.Forms.ToolStripMenuItem tsmiRankings;
         private System.Windows.Forms.ToolStripMenuItem tsmiRankingGGA;

@@ -52,6 +52,8 @@ namespace Galviren
                 SaveSettings();
             }
             mcGames = LoadFile<Games>(msGamesFilename) ?? new Games();
+            mcPlayersManager = new PlayersManager(msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"));
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
 
             string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
             Array.Sort(asGGAFiles);
@@ -189,7 +191,48 @@ namespace Galviren
 
         #endregion
 
+        #region Players (issue 4)
+
+        /// <summary>
+        /// The players list, new Players() when the players file is absent, and its manager
+        /// (GGA folder without a trailing separator: ModifiedPlayers looks beside it).
+        /// </summary>
+        private Players mcPlayers = new Players();
+        private PlayersManager mcPlayersManager;
+
+        private void tsmiPlayers_Click(object sender, EventArgs e)
+        {
+            // Renames rewrite the season files, so the current season is read again.
+            if (mcPlayersManager.OpenPlayers(this, ref mcPlayers, mcGGA ?? new GGA(), milImages, Width, Height) && mcGGA != null)
+            {
+                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+                ShowGGA();
+            }
+        }
+
+        #endregion
+
         #region Results and rankings (issue 5)
+
+        /// <summary>
+        /// A game opens its results; fResults saves the season and players files itself, so both are read again.
+        /// </summary>
+        private void tvGGA_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            GGAGame cGGAGame = e.Node.Tag as GGAGame;
+            if (cGGAGame == null)
+            {
+                return;
+            }
+            using (fResults fForm = new fResults(mbIsAdmin, milImages, msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"), mcSettings, mcPlayers,
+                mcPlayersManager, mcGGA, e.Node.Parent.Text, cGGAGame.sName, Width, Height))
+            {
+                fForm.ShowDialog(this);
+            }
+            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
+            ShowGGA();
+        }
 
         /// <summary>
         /// Shows the ranking of the type in the menu item's Tag, with the season's playoff of that type when its file exists.
@@ -202,7 +245,7 @@ namespace Galviren
             }
             RankingType rtRankingType = (RankingType)((ToolStripItem)sender).Tag;
             Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
-            using (fGGARanking fForm = new fGGARanking(milImages, mcSettings, new Players(), mcGGA, cPlayoff, rtRankingType, Width, Height))
+            using (fGGARanking fForm = new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height))
             {
                 fForm.ShowDialog(this);
             }
