@@ -424,11 +424,10 @@ namespace Galviren
                     SavePlayoff();
                 else
                     SaveGGA();
-                // On a modal form, setting DialogResult closes it only after this handler returns,
-                // so clearing mbModified afterwards still stops FormClosing from asking about
-                // unsaved changes.
-                DialogResult = DialogResult.OK;
+                // Cleared first, since under Mono setting DialogResult closes the form at once, and
+                // FormClosing must not ask about unsaved changes.
                 mbModified = false;
+                DialogResult = DialogResult.OK;
             }
         }
 
