@@ -47,6 +47,12 @@ namespace Galviren
             this.tsmiGGAs = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiGames = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankings = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingGGA = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfHearts = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfDiamonds = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfClubs = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiRankingKingOfSpades = new System.Windows.Forms.ToolStripMenuItem();
             this.msMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -61,6 +67,7 @@ namespace Galviren
             this.msMain.Items.Add(this.tsmiGGAs);
             this.msMain.Items.Add(this.tsmiGames);
             this.msMain.Items.Add(this.tsmiSettings);
+            this.msMain.Items.Add(this.tsmiRankings);
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -282,6 +289,37 @@ namespace Galviren
             this.tsmiSettings.Text = "&Impostazioni";
             this.tsmiSettings.Click += new System.EventHandler(this.tsmiSettings_Click);
             // 
+            // tsmiRankings
+            // 
+            this.tsmiRankings.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiRankingGGA,
+            this.tsmiRankingKingOfHearts,
+            this.tsmiRankingKingOfDiamonds,
+            this.tsmiRankingKingOfClubs,
+            this.tsmiRankingKingOfSpades});
+            this.tsmiRankings.Name = "tsmiRankings";
+            this.tsmiRankings.Text = "&Classifiche";
+            this.tsmiRankingGGA.Name = "tsmiRankingGGA";
+            this.tsmiRankingGGA.Tag = Galviren.RankingType.GGA;
+            this.tsmiRankingGGA.Text = "GGA";
+            this.tsmiRankingGGA.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfHearts.Name = "tsmiRankingKingOfHearts";
+            this.tsmiRankingKingOfHearts.Tag = Galviren.RankingType.KingOfHearts;
+            this.tsmiRankingKingOfHearts.Text = "Re di Cuori";
+            this.tsmiRankingKingOfHearts.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfDiamonds.Name = "tsmiRankingKingOfDiamonds";
+            this.tsmiRankingKingOfDiamonds.Tag = Galviren.RankingType.KingOfDiamonds;
+            this.tsmiRankingKingOfDiamonds.Text = "Re di Denari";
+            this.tsmiRankingKingOfDiamonds.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfClubs.Name = "tsmiRankingKingOfClubs";
+            this.tsmiRankingKingOfClubs.Tag = Galviren.RankingType.KingOfClubs;
+            this.tsmiRankingKingOfClubs.Text = "Re di Fiori";
+            this.tsmiRankingKingOfClubs.Click += new System.EventHandler(this.tsmiRanking_Click);
+            this.tsmiRankingKingOfSpades.Name = "tsmiRankingKingOfSpades";
+            this.tsmiRankingKingOfSpades.Tag = Galviren.RankingType.KingOfSpades;
+            this.tsmiRankingKingOfSpades.Text = "Re di Picche";
+            this.tsmiRankingKingOfSpades.Click += new System.EventHandler(this.tsmiRanking_Click);
+            // 
             // tvGGA
             // 
             this.tvGGA.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -291,6 +329,7 @@ namespace Galviren
             this.tvGGA.Size = new System.Drawing.Size(784, 537);
             this.tvGGA.TabIndex = 1;
             this.tvGGA.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvGGA_PlayoffGameDoubleClick);
+            this.tvGGA.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvGGA_NodeMouseDoubleClick);
             // 
             // fMain
             // 
@@ -342,5 +381,11 @@ namespace Galviren
         private System.Windows.Forms.ToolStripMenuItem tsmiGGAs;
         private System.Windows.Forms.ToolStripMenuItem tsmiGames;
         private System.Windows.Forms.ToolStripMenuItem tsmiSettings;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankings;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingGGA;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfHearts;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfDiamonds;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfClubs;
+        private System.Windows.Forms.ToolStripMenuItem tsmiRankingKingOfSpades;
     }
 }

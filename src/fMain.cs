@@ -554,6 +554,47 @@ namespace Galviren
 
         #endregion
 
+        #region Results and rankings (issue 5)
+
+        /// <summary>
+        /// A game opens its results; fResults saves the season and players files itself, so both are read again.
+        /// </summary>
+        private void tvGGA_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            GGAGame cGGAGame = e.Node.Tag as GGAGame;
+            if (cGGAGame == null)
+            {
+                return;
+            }
+            using (fResults fForm = new fResults(mbIsAdmin, milImages, msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"), mcSettings, mcPlayers,
+                mcPlayersManager, mcGGA, e.Node.Parent.Text, cGGAGame.sName, Width, Height))
+            {
+                fForm.ShowDialog(this);
+            }
+            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
+            mcPlayersManager.LoadPlayers(ref mcPlayers);
+            ShowGGA();
+        }
+
+        /// <summary>
+        /// Shows the ranking of the type in the menu item's Tag, with the season's playoff of that type when its file exists.
+        /// </summary>
+        private void tsmiRanking_Click(object sender, EventArgs e)
+        {
+            if (mcGGA == null)
+            {
+                return;
+            }
+            RankingType rtRankingType = (RankingType)((ToolStripItem)sender).Tag;
+            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
+            using (fGGARanking fForm = new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height))
+            {
+                fForm.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Close();
