@@ -25,7 +25,7 @@ namespace Galviren
       /// True while code sets the font combos, so their change handlers do not restyle the text.
       /// </summary>
       private bool              mLock;
-      private string            msTelegramUrl = "https://api.telegram.org/bot{0}/sendMessage?chat_id={1}&text={2}";
+      private string            msTelegramUrl = System.Configuration.ConfigurationManager.AppSettings["TelegramUrl"] ?? "https://api.telegram.org/bot{0}/sendMessage?chat_id={1}&text={2}";
       private string            msTelgramApiToken = "YOUR_TELEGRAM_BOT_TOKEN";
       private string            msTelegramChanel = "@ExampleChannel";
       private ArrayList         malAttachment = new ArrayList();

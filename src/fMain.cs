@@ -189,6 +189,57 @@ namespace Galviren
 
         #endregion
 
+        #region Mail (issue 8)
+
+        /// <summary>
+        /// Rankings need a season; a playoff ranking is offered only for the types with a playoff file.
+        /// </summary>
+        private void tsmiMail_DropDownOpening(object sender, EventArgs e)
+        {
+            foreach (ToolStripItem tsiItem in tsmiMail.DropDownItems)
+            {
+                if (tsiItem.Tag is RankingType)
+                {
+                    tsiItem.Enabled = mcGGA != null;
+                }
+            }
+            foreach (ToolStripItem tsiItem in new ToolStripItem[] { tsmiMailPlayoffGGA, tsmiMailPlayoffKingOfHearts, tsmiMailPlayoffKingOfDiamonds, tsmiMailPlayoffKingOfClubs, tsmiMailPlayoffKingOfSpades })
+            {
+                tsiItem.Visible = mcGGA != null && File.Exists(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, (RankingType)tsiItem.Tag));
+            }
+        }
+
+        private void tsmiMailGeneric_Click(object sender, EventArgs e)
+        {
+            using (fMail f = new fMail(mcSettings, mcSettings.sMailToSMTPAddress, string.Empty, new MailManager(mcSettings).CheckSMTPEMailParameters(), Width, Height))
+            {
+                f.ShowDialog(this);
+            }
+        }
+
+        private void tsmiMailRanking_Click(object sender, EventArgs e)
+        {
+            ShowRankingMail((RankingType)((ToolStripItem)sender).Tag, false);
+        }
+
+        private void tsmiMailPlayoff_Click(object sender, EventArgs e)
+        {
+            ShowRankingMail((RankingType)((ToolStripItem)sender).Tag, true);
+        }
+
+        private void ShowRankingMail(RankingType rtRankingType, bool bPlayoff)
+        {
+            // fMain does not keep the players yet: the mail reads them from the players file.
+            Players cMailPlayers = LoadFile<Players>(Path.Combine(msFilesPath, "Players.xml")) ?? new Players();
+            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
+            using (fMail f = new fMail(mcSettings, cMailPlayers, mcGGA, cPlayoff, rtRankingType, new MailManager(mcSettings).CheckSMTPEMailParameters(), Width, Height, bPlayoff))
+            {
+                f.ShowDialog(this);
+            }
+        }
+
+        #endregion
+
         private void tsmiExit_Click(object sender, EventArgs e)
         {
             Close();

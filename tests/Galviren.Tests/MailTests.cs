@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Galviren.Properties;
+using Xunit;
+
+namespace Galviren.Tests
+{
+    public class MailTests
+    {
+        /// <summary>
+        /// A server on 127.0.0.1 that takes one connection and records what it received: an SMTP
+        /// dialogue (the DATA part) or an HTTP request (its first line).
+        /// </summary>
+        private class LocalServer : IDisposable
+        {
+            private readonly TcpListener mtlListener = new TcpListener(IPAddress.Loopback, 0);
+            public readonly Task<string> Received;
+            public int Port => ((IPEndPoint)mtlListener.LocalEndpoint).Port;
+
+            public LocalServer(bool bSmtp)
+            {
+                mtlListener.Start();
+                Received = Task.Run(() =>
+                {
+                    using (TcpClient tcClient = mtlListener.AcceptTcpClient())
+                    using (StreamReader srIn = new StreamReader(tcClient.GetStream(), Encoding.ASCII))
+                    using (StreamWriter swOut = new StreamWriter(tcClient.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+                    {
+                        if (!bSmtp)
+                        {
+                            string sRequest = srIn.ReadLine();
+                            while (srIn.ReadLine() != string.Empty) { }
+                            swOut.Write("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: 11\r\nConnection: close\r\n\r\n{\"ok\":true}");
+                            return sRequest;
+                        }
+                        StringBuilder sbData = new StringBuilder();
+                        swOut.WriteLine("220 localhost");
+                        for (string sLine = srIn.ReadLine(); sLine != null && !sLine.StartsWith("QUIT"); sLine = srIn.ReadLine())
+                        {
+                            if (sLine.StartsWith("DATA"))
+                            {
+                                swOut.WriteLine("354 go on");
+                                for (string sData = srIn.ReadLine(); sData != "."; sData = srIn.ReadLine()) sbData.AppendLine(sData);
+                            }
+                            swOut.WriteLine("250 ok");
+                        }
+                        swOut.WriteLine("221 bye");
+                        return sbData.ToString();
+                    }
+                });
+            }
+
+            public void Dispose()
+            {
+                mtlListener.Stop();
+            }
+        }
+
+        private static Settings WriteSeasonAndSettings(int iSmtpPort, bool bHTML, string sHost = "127.0.0.1")
+        {
+            ProgramFolder.Reset();
+            GGA cGGA = new GGA { iYear = 2024 };
+            GGAGame cGame = new GGAGame { sName = "Catan", sBranch = Resources.KoH };
+            cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = "Rossi", sName = "Mario", sRanking = "1" });
+            cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = "Bianchi", sName = "Anna", sRanking = "2" });
+            cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = "Verdi", sName = "Luca", sRanking = "3" });
+            cGGA.lGGAGames.Add(cGame);
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), cGGA);
+            Settings cSettings = new Settings
+            {
+                sMailSMTPHost = sHost, iMailSMTPPort = iSmtpPort, sMailSMTPAccount = "club", sMailSMTPPassword = "secret",
+                sMailFromSMTPAddress = "club@localhost", sMailToSMTPAddress = "soci@localhost", bMailHTML = bHTML
+            };
+            ProgramFolder.Write(Path.Combine(ProgramFolder.Files, Resources.Settings), cSettings);
+            return cSettings;
+        }
+
+        private static void ClickMailMenu(fMain f, string sItem)
+        {
+            ((ToolStripMenuItem)f.MainMenuStrip.Items["tsmiMail"]).DropDownItems[sItem].PerformClick();
+        }
+
+        /// <summary>
+        /// Keeps the window's messages flowing (the answers to dialogs) until the task ends.
+        /// </summary>
+        private static T Wait<T>(Task<T> tTask)
+        {
+            for (int i = 0; i < 300 && !tTask.IsCompleted; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(tTask.IsCompleted);
+            return tTask.Result;
+        }
+
+        /// <summary>
+        /// The decoded subject and body of a message as System.Net.Mail writes them (base64 or
+        /// quoted-printable).
+        /// </summary>
+        private static (string, string) Decode(string sMessage)
+        {
+            string sHeaders = sMessage.Substring(0, sMessage.IndexOf("\r\n\r\n"));
+            string sBody = sMessage.Substring(sHeaders.Length + 4);
+            Match mSubject = Regex.Match(sHeaders, @"^Subject: =\?utf-8\?(.)\?(.*)\?=\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+            string sSubject = mSubject.Success ? Decode(mSubject.Groups[2].Value.Replace('_', ' '), mSubject.Groups[1].Value == "B")
+                : Regex.Match(sHeaders, @"^Subject: (.*?)\r?$", RegexOptions.Multiline).Groups[1].Value;
+            return (sSubject, Decode(sBody, sHeaders.Contains("Content-Transfer-Encoding: base64")));
+        }
+
+        private static string Decode(string sText, bool bBase64)
+        {
+            if (bBase64)
+            {
+                return Encoding.UTF8.GetString(Convert.FromBase64String(sText.Replace("\r\n", "")));
+            }
+            return Encoding.UTF8.GetString(Regex.Replace(sText.Replace("=\r\n", ""), "=([0-9A-F]{2})|.", m => m.Groups[1].Success ? ((char)Convert.ToByte(m.Groups[1].Value, 16)).ToString() : m.Value, RegexOptions.Singleline).Select(c => (byte)c).ToArray());
+        }
+
+        [Fact]
+        public void RankingMailReachesTheSmtpServerWithTheSubjectAndTheComputedRows()
+        {
+            using (LocalServer cSmtp = new LocalServer(true))
+            {
+                Settings cSettings = WriteSeasonAndSettings(cSmtp.Port, false);
+                using (fMain f = new fMain())
+                {
+                    f.Show();
+                    string sSubject = null;
+                    ProgramFolder.Answer<fMail>(m =>
+                    {
+                        sSubject = ProgramFolder.Find<TextBox>(m, "tbSubject").Text;
+                        ProgramFolder.Find<Button>(m, "bOk").PerformClick();
+                    });
+                    ProgramFolder.AnswerMessageBox("OK");
+                    ClickMailMenu(f, "tsmiMailGGA");
+                    string sMessage = Wait(cSmtp.Received);
+
+                    (string sMailSubject, string sBody) = Decode(sMessage);
+                    Assert.Equal(sSubject, sMailSubject);
+                    Assert.Contains(Ranking.GetRanking(false) + " GGA 2023-2024", sSubject);
+                    Assert.Matches("^To: .*soci@localhost", sMessage.Split('\n').First(s => s.StartsWith("To:")));
+                    CalculateGGARanking cRanking = new CalculateGGARanking(cSettings, new Players(), ProgramFolder.Read<GGA>(fMain.GetGGAFilename(ProgramFolder.GGA, 2024)), RankingType.GGA);
+                    var lRows = cRanking.GetScores(RankingType.GGA).Select(p => p.iRanking + ") " + p.sLastName + " " + p.sName + " P. " + p.dGGAScore).ToList();
+                    Assert.Equal(3, lRows.Count);
+                    Assert.Equal(lRows, sBody.Split('\n').Select(s => s.Trim()).Where(s => s.Contains(") ")));
+                    Wait(Task.Run(() => { while (Application.OpenForms.Count > 1) Thread.Sleep(50); return true; }));
+                }
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void HtmlMailBodyIsTheRichTextWithItsSpacesLineBreaksAndStyles()
+        {
+            using (LocalServer cSmtp = new LocalServer(true))
+            {
+                WriteSeasonAndSettings(cSmtp.Port, true);
+                using (fMain f = new fMain())
+                {
+                    f.Show();
+                    string sShown = null;
+                    ProgramFolder.Answer<fMail>(m =>
+                    {
+                        RichTextBox rtb = ProgramFolder.Find<RichTextBox>(m, "rtbMessage");
+                        sShown = rtb.Text;
+                        rtb.Select(0, 10);
+                        rtb.SelectionFont = new System.Drawing.Font(rtb.Font, System.Drawing.FontStyle.Bold);
+                        ProgramFolder.Find<Button>(m, "bOk").PerformClick();
+                    });
+                    ProgramFolder.AnswerMessageBox("OK");
+                    ClickMailMenu(f, "tsmiMailKingOfHearts");
+                    string sHtml = Decode(Wait(cSmtp.Received)).Item2;
+
+                    Assert.Matches("<span style=\"[^\"]*font-weight:bold[^\"]*\">" + sShown.Substring(0, 10) + "</span><span", sHtml);
+                    string sText = WebUtility.HtmlDecode(Regex.Replace(sHtml.Replace("&nbsp;", " ").Replace("<br>", ""), "<[^>]*>", ""));
+                    Assert.Equal(sShown.Replace("\r", ""), sText.Replace("\r", ""));
+                    Assert.Matches(@"\n 1\) Rossi Mario {20,}", sText);
+                    Wait(Task.Run(() => { while (Application.OpenForms.Count > 1) Thread.Sleep(50); return true; }));
+                }
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void IncompleteMailSettingsSendNothing()
+        {
+            using (LocalServer cSmtp = new LocalServer(true))
+            {
+                Settings cSettings = WriteSeasonAndSettings(cSmtp.Port, false, string.Empty);
+                using (fMain f = new fMain())
+                {
+                    f.Show();
+                    bool bOkEnabled = true;
+                    ProgramFolder.Answer<fMail>(m =>
+                    {
+                        bOkEnabled = ProgramFolder.Find<Button>(m, "bOk").Enabled;
+                        ProgramFolder.Find<Button>(m, "bCancel").PerformClick();
+                    });
+                    ClickMailMenu(f, "tsmiMailGeneric");
+                    Assert.False(bOkEnabled);
+
+                    new MailManager(cSettings).Send(cSettings.sMailFromSMTPAddress, cSettings.sMailToSMTPAddress, "Prova", false, "Testo", null);
+                    Assert.False(cSmtp.Received.Wait(1000));
+                    Application.DoEvents();
+                    Assert.Single(Application.OpenForms.Cast<Form>());
+                }
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void PlayoffRankingMailIsOfferedOnlyForTypesWithAPlayoffFile()
+        {
+            WriteSeasonAndSettings(25, false);
+            ProgramFolder.Write(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts), new Playoff { iYear = 2024 });
+            using (fMain f = new fMain())
+            {
+                f.Show();
+                ToolStripMenuItem tsmiMail = (ToolStripMenuItem)f.MainMenuStrip.Items["tsmiMail"];
+                tsmiMail.ShowDropDown();
+                Assert.Equal(new[] { "tsmiMailPlayoffKingOfHearts" },
+                    tsmiMail.DropDownItems.Cast<ToolStripItem>().Where(t => t.Name.StartsWith("tsmiMailPlayoff") && t.Available).Select(t => t.Name));
+                tsmiMail.HideDropDown();
+                string sSubject = null;
+                ProgramFolder.Answer<fMail>(m =>
+                {
+                    sSubject = ProgramFolder.Find<TextBox>(m, "tbSubject").Text;
+                    ProgramFolder.Find<Button>(m, "bCancel").PerformClick();
+                });
+                ClickMailMenu(f, "tsmiMailPlayoffKingOfHearts");
+                Assert.Equal(Resources.RankingPlayoffOf + " " + Resources.KingOfHearts + " 2023-2024", sSubject);
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
+        public void TelegramButtonPostsTheMessageTextToTheConfiguredBotApi()
+        {
+            WriteSeasonAndSettings(25, false);
+            NameValueCollection nvcAppSettings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(nvcAppSettings, false);
+            using (LocalServer cBotApi = new LocalServer(false))
+            using (fMain f = new fMain())
+            {
+                nvcAppSettings["TelegramUrl"] = "http://127.0.0.1:" + cBotApi.Port + "/bot{0}/sendMessage?chat_id={1}&text={2}";
+                f.Show();
+                ProgramFolder.Answer<fMail>(m =>
+                {
+                    ProgramFolder.Find<RichTextBox>(m, "rtbMessage").Text = "Serata di giochi venerdì & sabato";
+                    ProgramFolder.AnswerMessageBox("Yes");
+                    ProgramFolder.Find<Button>(m, "bTelegram").PerformClick();
+                    ProgramFolder.Find<Button>(m, "bCancel").PerformClick();
+                });
+                ClickMailMenu(f, "tsmiMailGeneric");
+                nvcAppSettings.Remove("TelegramUrl");
+                string sRequest = Wait(cBotApi.Received);
+                Match mRequest = Regex.Match(sRequest, @"^GET /bot[^/]+/sendMessage\?chat_id=[^&]+&text=(\S*) HTTP");
+                Assert.True(mRequest.Success, sRequest);
+                Assert.Equal("Serata di giochi venerdì & sabato", Uri.UnescapeDataString(mRequest.Groups[1].Value));
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+    }
+}
