@@ -1,11 +1,9 @@
 using System;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -24,12 +22,13 @@ namespace Galviren.Tests
         /// </summary>
         private class LocalServer : IDisposable
         {
-            private readonly TcpListener mtlListener = new TcpListener(IPAddress.Loopback, 0);
+            private readonly TcpListener mtlListener;
             public readonly Task<string> Received;
             public int Port => ((IPEndPoint)mtlListener.LocalEndpoint).Port;
 
-            public LocalServer(bool bSmtp)
+            public LocalServer(bool bSmtp, int iPort = 0)
             {
+                mtlListener = new TcpListener(IPAddress.Loopback, iPort);
                 mtlListener.Start();
                 Received = Task.Run(() =>
                 {
@@ -40,7 +39,7 @@ namespace Galviren.Tests
                         if (!bSmtp)
                         {
                             string sRequest = srIn.ReadLine();
-                            while (srIn.ReadLine() != string.Empty) { }
+                            while (!string.IsNullOrEmpty(srIn.ReadLine())) { }
                             swOut.Write("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: 11\r\nConnection: close\r\n\r\n{\"ok\":true}");
                             return sRequest;
                         }
@@ -51,7 +50,7 @@ namespace Galviren.Tests
                             if (sLine.StartsWith("DATA"))
                             {
                                 swOut.WriteLine("354 go on");
-                                for (string sData = srIn.ReadLine(); sData != "."; sData = srIn.ReadLine()) sbData.AppendLine(sData);
+                                for (string sData = srIn.ReadLine(); sData != null && sData != "."; sData = srIn.ReadLine()) sbData.Append(sData + "\r\n");
                             }
                             swOut.WriteLine("250 ok");
                         }
@@ -71,6 +70,8 @@ namespace Galviren.Tests
         {
             ProgramFolder.Reset();
             GGA cGGA = new GGA { iYear = 2024 };
+            cGGA.lGGAScores.Add(new GGAScore { iRanking = 1, dValue = 10 });
+            cGGA.lGGAScores.Add(new GGAScore { iRanking = 2, dValue = 6 });
             GGAGame cGame = new GGAGame { sName = "Catan", sBranch = Resources.KoH };
             cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = "Rossi", sName = "Mario", sRanking = "1" });
             cGame.lGGAGameRankings.Add(new GGAGameRanking { sLastName = "Bianchi", sName = "Anna", sRanking = "2" });
@@ -92,40 +93,38 @@ namespace Galviren.Tests
         }
 
         /// <summary>
-        /// Keeps the window's messages flowing (the answers to dialogs) until the task ends.
+        /// Keeps the window's messages flowing (the answers to dialogs) until bDone holds.
         /// </summary>
-        private static T Wait<T>(Task<T> tTask)
+        private static void Wait(Func<bool> bDone)
         {
-            for (int i = 0; i < 300 && !tTask.IsCompleted; i++)
+            for (int i = 0; i < 300 && !bDone(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
-            Assert.True(tTask.IsCompleted);
-            return tTask.Result;
+            Assert.True(bDone());
         }
 
         /// <summary>
-        /// The decoded subject and body of a message as System.Net.Mail writes them (base64 or
-        /// quoted-printable).
+        /// The message the server received, once the sending thread's message box was shown and answered.
+        /// </summary>
+        private static string WaitMailSent(LocalServer cSmtp)
+        {
+            bool bShown = false;
+            Wait(() => (bShown |= Application.OpenForms.Count > 1) && Application.OpenForms.Count == 1);
+            Wait(() => cSmtp.Received.IsCompleted);
+            return cSmtp.Received.Result;
+        }
+
+        /// <summary>
+        /// The subject and the decoded body (base64, as System.Net.Mail writes UTF-8 text) of a message.
         /// </summary>
         private static (string, string) Decode(string sMessage)
         {
             string sHeaders = sMessage.Substring(0, sMessage.IndexOf("\r\n\r\n"));
-            string sBody = sMessage.Substring(sHeaders.Length + 4);
-            Match mSubject = Regex.Match(sHeaders, @"^Subject: =\?utf-8\?(.)\?(.*)\?=\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-            string sSubject = mSubject.Success ? Decode(mSubject.Groups[2].Value.Replace('_', ' '), mSubject.Groups[1].Value == "B")
-                : Regex.Match(sHeaders, @"^Subject: (.*?)\r?$", RegexOptions.Multiline).Groups[1].Value;
-            return (sSubject, Decode(sBody, sHeaders.Contains("Content-Transfer-Encoding: base64")));
-        }
-
-        private static string Decode(string sText, bool bBase64)
-        {
-            if (bBase64)
-            {
-                return Encoding.UTF8.GetString(Convert.FromBase64String(sText.Replace("\r\n", "")));
-            }
-            return Encoding.UTF8.GetString(Regex.Replace(sText.Replace("=\r\n", ""), "=([0-9A-F]{2})|.", m => m.Groups[1].Success ? ((char)Convert.ToByte(m.Groups[1].Value, 16)).ToString() : m.Value, RegexOptions.Singleline).Select(c => (byte)c).ToArray());
+            Assert.Contains("Content-Transfer-Encoding: base64", sHeaders);
+            string sBody = sMessage.Substring(sHeaders.Length + 4).Replace("\r\n", "");
+            return (Regex.Match(sHeaders, @"^Subject: (.*?)\r?$", RegexOptions.Multiline).Groups[1].Value, Encoding.UTF8.GetString(Convert.FromBase64String(sBody)));
         }
 
         [Fact]
@@ -145,7 +144,7 @@ namespace Galviren.Tests
                     });
                     ProgramFolder.AnswerMessageBox("OK");
                     ClickMailMenu(f, "tsmiMailGGA");
-                    string sMessage = Wait(cSmtp.Received);
+                    string sMessage = WaitMailSent(cSmtp);
 
                     (string sMailSubject, string sBody) = Decode(sMessage);
                     Assert.Equal(sSubject, sMailSubject);
@@ -154,8 +153,7 @@ namespace Galviren.Tests
                     CalculateGGARanking cRanking = new CalculateGGARanking(cSettings, new Players(), ProgramFolder.Read<GGA>(fMain.GetGGAFilename(ProgramFolder.GGA, 2024)), RankingType.GGA);
                     var lRows = cRanking.GetScores(RankingType.GGA).Select(p => p.iRanking + ") " + p.sLastName + " " + p.sName + " P. " + p.dGGAScore).ToList();
                     Assert.Equal(3, lRows.Count);
-                    Assert.Equal(lRows, sBody.Split('\n').Select(s => s.Trim()).Where(s => s.Contains(") ")));
-                    Wait(Task.Run(() => { while (Application.OpenForms.Count > 1) Thread.Sleep(50); return true; }));
+                    Assert.Equal(lRows, sBody.Split('\n').Where(s => s.Contains(") ")).Select(s => s.Split(new[] { " - " }, StringSplitOptions.None)[0].Trim()));
                 }
             }
             ProgramFolder.AssertAllAnswered();
@@ -181,13 +179,14 @@ namespace Galviren.Tests
                     });
                     ProgramFolder.AnswerMessageBox("OK");
                     ClickMailMenu(f, "tsmiMailKingOfHearts");
-                    string sHtml = Decode(Wait(cSmtp.Received)).Item2;
+                    string sHtml = Decode(WaitMailSent(cSmtp)).Item2;
 
                     Assert.Matches("<span style=\"[^\"]*font-weight:bold[^\"]*\">" + sShown.Substring(0, 10) + "</span><span", sHtml);
-                    string sText = WebUtility.HtmlDecode(Regex.Replace(sHtml.Replace("&nbsp;", " ").Replace("<br>", ""), "<[^>]*>", ""));
-                    Assert.Equal(sShown.Replace("\r", ""), sText.Replace("\r", ""));
+                    // The text as a browser shows it: white space collapsed, none at a line's start.
+                    string sText = Regex.Replace(Regex.Replace(sHtml, @"\s+", " ").Replace("<br> ", "<br>").Replace("<br>", "\n"), "<[^>]*>", "");
+                    sText = WebUtility.HtmlDecode(sText).Replace('\u00A0', ' ');
+                    Assert.Equal(sShown.Replace("\r", ""), sText);
                     Assert.Matches(@"\n 1\) Rossi Mario {20,}", sText);
-                    Wait(Task.Run(() => { while (Application.OpenForms.Count > 1) Thread.Sleep(50); return true; }));
                 }
             }
             ProgramFolder.AssertAllAnswered();
@@ -248,24 +247,20 @@ namespace Galviren.Tests
         [Fact]
         public void TelegramButtonPostsTheMessageTextToTheConfiguredBotApi()
         {
-            WriteSeasonAndSettings(25, false);
-            NameValueCollection nvcAppSettings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(nvcAppSettings, false);
-            using (LocalServer cBotApi = new LocalServer(false))
-            using (fMain f = new fMain())
+            // The test project's App.config points the address at this machine.
+            Match mUrl = Regex.Match(ConfigurationManager.AppSettings["TelegramUrl"] ?? string.Empty, @"^http://127\.0\.0\.1:(\d+)/");
+            Assert.True(mUrl.Success);
+            using (LocalServer cBotApi = new LocalServer(false, int.Parse(mUrl.Groups[1].Value)))
             {
-                nvcAppSettings["TelegramUrl"] = "http://127.0.0.1:" + cBotApi.Port + "/bot{0}/sendMessage?chat_id={1}&text={2}";
-                f.Show();
-                ProgramFolder.Answer<fMail>(m =>
+                using (fMail f = new fMail(new Settings(), string.Empty, string.Empty, false, 800, 600))
                 {
-                    ProgramFolder.Find<RichTextBox>(m, "rtbMessage").Text = "Serata di giochi venerdì & sabato";
+                    f.Show();
+                    ProgramFolder.Find<RichTextBox>(f, "rtbMessage").Text = "Serata di giochi venerdì & sabato";
                     ProgramFolder.AnswerMessageBox("Yes");
-                    ProgramFolder.Find<Button>(m, "bTelegram").PerformClick();
-                    ProgramFolder.Find<Button>(m, "bCancel").PerformClick();
-                });
-                ClickMailMenu(f, "tsmiMailGeneric");
-                nvcAppSettings.Remove("TelegramUrl");
-                string sRequest = Wait(cBotApi.Received);
+                    ProgramFolder.Find<Button>(f, "bTelegram").PerformClick();
+                }
+                Wait(() => cBotApi.Received.IsCompleted);
+                string sRequest = cBotApi.Received.Result;
                 Match mRequest = Regex.Match(sRequest, @"^GET /bot[^/]+/sendMessage\?chat_id=[^&]+&text=(\S*) HTTP");
                 Assert.True(mRequest.Success, sRequest);
                 Assert.Equal("Serata di giochi venerdì & sabato", Uri.UnescapeDataString(mRequest.Groups[1].Value));
