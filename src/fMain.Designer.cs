@@ -74,16 +74,18 @@ namespace Galviren
             // msMain
             // 
             this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmiFile});
-            this.msMain.Items.Add(this.tsmiInfo);
-            this.msMain.Items.Add(this.tsmiPlayers);
-            this.msMain.Items.Add(this.tsmiPlayoff);
-            this.msMain.Items.Add(this.tsmiUpdates);
-            this.msMain.Items.Add(this.tsmiGGAs);
-            this.msMain.Items.Add(this.tsmiGames);
-            this.msMain.Items.Add(this.tsmiSettings);
-            this.msMain.Items.Add(this.tsmiRankings);
-            this.msMain.Items.Add(this.tsmiMail);
+            this.tsmiFile,
+            this.tsmiGGAs,
+            this.tsmiGames,
+            this.tsmiPlayers,
+            this.tsmiRankings,
+            this.tsmiPlayoff,
+            this.tsmiStatistics,
+            this.tsmiHallOfFame,
+            this.tsmiMail,
+            this.tsmiUpdates,
+            this.tsmiSettings,
+            this.tsmiInfo});
             this.msMain.Location = new System.Drawing.Point(0, 0);
             this.msMain.Name = "msMain";
             this.msMain.Size = new System.Drawing.Size(784, 24);
@@ -128,9 +130,6 @@ namespace Galviren
             this.tsmiPlayers.Click += new System.EventHandler(this.tsmiPlayers_Click);
             // msMain
             // 
-            this.msMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsmiStatistics,
-            this.tsmiHallOfFame});
             // 
             // tsmiStatistics
             // 

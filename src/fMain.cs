@@ -25,6 +25,9 @@ namespace Galviren
         private string msTempPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Temp");
         private string msSettingsFilename;
         private string msGamesFilename;
+        private string msPlayersFilename;
+        private static readonly string[] masBranches = { Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
+        private static readonly string[] masBranchCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
 
         public fMain()
         {
@@ -34,6 +37,7 @@ namespace Galviren
             tsmiRegressionTest.Visible = mbIsAdmin;
             msSettingsFilename = Path.Combine(msFilesPath, Resources.Settings);
             msGamesFilename = Path.Combine(msFilesPath, "Games.xml");
+            msPlayersFilename = Path.Combine(msFilesPath, "Players.xml");
 
             // Blank images for the indices the windows use (0-26)
             milImages.ImageSize = new Size(16, 16);
@@ -57,7 +61,7 @@ namespace Galviren
             ProtectionManager cProtectionManager = new ProtectionManager();
             mcSettings.sMailSMTPPassword = cProtectionManager.DeCrypt(mcSettings.sMailSMTPPassword);
             mcSettings.sWebsitePassword = cProtectionManager.DeCrypt(mcSettings.sWebsitePassword);
-            mcPlayersManager = new PlayersManager(msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"));
+            mcPlayersManager = new PlayersManager(msGGAFilesPath, msPlayersFilename);
             ReloadData();
             CheckUpdates();
         }
@@ -186,14 +190,12 @@ namespace Galviren
                 int iStartYear = mcGGA.iStartYear != 0 ? mcGGA.iStartYear : mcGGA.iYear - 1;
                 Text += " - " + iStartYear.ToString("0000") + "-" + mcGGA.iYear.ToString("0000") + " - " + mcGGA.sStatus;
 
-                string[] asBranches = { Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
-                string[] asCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
-                for (int iBranch = 0; iBranch < asBranches.Length; iBranch++)
+                for (int iBranch = 0; iBranch < masBranches.Length; iBranch++)
                 {
-                    TreeNode tnBranch = tvGGA.Nodes.Add(asBranches[iBranch], asBranches[iBranch], iBranch + 1, iBranch + 1);
+                    TreeNode tnBranch = tvGGA.Nodes.Add(masBranches[iBranch], masBranches[iBranch], iBranch + 1, iBranch + 1);
                     foreach (GGAGame cGGAGame in mcGGA.lGGAGames)
                     {
-                        if (cGGAGame.sBranch == asCodes[iBranch])
+                        if (cGGAGame.sBranch == masBranchCodes[iBranch])
                         {
                             TreeNode tnGame = tnBranch.Nodes.Add(cGGAGame.sName, cGGAGame.sName, iBranch + 10, iBranch + 10);
                             tnGame.Tag = cGGAGame;
@@ -208,7 +210,7 @@ namespace Galviren
 
         #endregion
 
-        #region Regression test and About (issue 10)
+        #region Regression test and About
 
         private void tsmiRegressionTest_Click(object sender, EventArgs e)
         {
@@ -223,7 +225,7 @@ namespace Galviren
 
         #endregion
 
-        #region Players (issue 4)
+        #region Players
 
         /// <summary>
         /// The players list, new Players() when the players file is absent, and its manager
@@ -237,14 +239,13 @@ namespace Galviren
             // Renames rewrite the season files, so the current season is read again.
             if (mcPlayersManager.OpenPlayers(this, ref mcPlayers, mcGGA ?? new GGA(), milImages, Width, Height) && mcGGA != null)
             {
-                mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
-                ShowGGA();
+                ReloadGGA(mcGGA.iYear);
             }
         }
 
         #endregion
 
-        #region Statistics and hall of fame (issue 7)
+        #region Statistics and hall of fame
 
         private void tsmiStatisticsView_Click(object sender, EventArgs e)
         {
@@ -283,7 +284,7 @@ namespace Galviren
 
         #endregion
 
-        #region Playoff (issue 6)
+        #region Playoff
 
         private static readonly RankingType[] martPlayoffTypes = { RankingType.GGA, RankingType.KingOfHearts, RankingType.KingOfDiamonds, RankingType.KingOfClubs, RankingType.KingOfSpades };
 
@@ -300,7 +301,6 @@ namespace Galviren
                 return;
             }
             string[] asTypes = { Resources.GGA, Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
-            string[] asCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
             int[] aiPlayoffPlayers = { mcGGA.iStatusPlayoffPlayers, mcGGA.iKingOfHeartsPlayoffPlayers, mcGGA.iKingOfDiamondsPlayoffPlayers,
                 mcGGA.iKingOfClubsPlayoffPlayers, mcGGA.iKingOfSpadesPlayoffPlayers };
             ToolStripMenuItem tsmiRankings = new ToolStripMenuItem(Resources.PlayoffRanking);
@@ -324,7 +324,7 @@ namespace Galviren
                 tnPlayoff.Tag = rtRankingType;
                 foreach (GGAGame cGame in cPlayoff.lPlayoffGames)
                 {
-                    int iImage = Array.IndexOf(asCodes, cGame.sBranch) + 10;
+                    int iImage = Array.IndexOf(masBranchCodes, cGame.sBranch) + 10;
                     tnPlayoff.Nodes.Add(cGame.sName, cGame.sName, iImage, iImage);
                 }
                 tnPlayoff.Expand();
@@ -362,13 +362,10 @@ namespace Galviren
             GGAGame cGame = cPlayoff.lPlayoffGames[e.Node.Index];
             // fResults matches the game by the long name of its branch, which in the GGA playoff
             // differs from game to game.
-            string[] asCodes = { Resources.KoH, Resources.KoD, Resources.KoC, Resources.KoS };
-            string[] asBranches = { Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
-            string sBranch = asBranches[Array.IndexOf(asCodes, cGame.sBranch)];
+            string sBranch = masBranches[Array.IndexOf(masBranchCodes, cGame.sBranch)];
             new fResults(mbIsAdmin, milImages, msGGAFilesPath, mcSettings, mcPlayers, mcPlayersManager, mcGGA, cPlayoff, sBranch,
                 cGame.sName, cGame.bPlayoffSemifinalOnly, rtRankingType, Width, Height).ShowDialog(this);
-            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
-            ShowGGA();
+            ReloadGGA(mcGGA.iYear);
         }
 
         #endregion
@@ -440,7 +437,7 @@ namespace Galviren
 
         private fUpdates NewUpdates(bool bAuto)
         {
-            return new fUpdates("Galviren", mbIsAdmin, mhtFilesVersion, milImages, mcSettings, mcPlayers, msGamesFilename, Path.Combine(msFilesPath, "Players.xml"), mcGGA != null ? mcGGA.iYear : 0, Width, Height, bAuto);
+            return new fUpdates("Galviren", mbIsAdmin, mhtFilesVersion, milImages, mcSettings, mcPlayers, msGamesFilename, msPlayersFilename, mcGGA != null ? mcGGA.iYear : 0, Width, Height, bAuto);
         }
 
         private void ShowUpdates()
@@ -464,7 +461,7 @@ namespace Galviren
 
         #endregion
 
-        #region Seasons, games and settings (issue 3)
+        #region Seasons, games and settings
 
         private void tsmiGGAs_Click(object sender, EventArgs e)
         {
@@ -554,7 +551,7 @@ namespace Galviren
 
         #endregion
 
-        #region Results and rankings (issue 5)
+        #region Results and rankings
 
         /// <summary>
         /// A game opens its results; fResults saves the season and players files itself, so both are read again.
@@ -566,14 +563,13 @@ namespace Galviren
             {
                 return;
             }
-            using (fResults fForm = new fResults(mbIsAdmin, milImages, msGGAFilesPath, Path.Combine(msFilesPath, "Players.xml"), mcSettings, mcPlayers,
+            using (fResults fForm = new fResults(mbIsAdmin, milImages, msGGAFilesPath, msPlayersFilename, mcSettings, mcPlayers,
                 mcPlayersManager, mcGGA, e.Node.Parent.Text, cGGAGame.sName, Width, Height))
             {
                 fForm.ShowDialog(this);
             }
-            mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, mcGGA.iYear));
             mcPlayersManager.LoadPlayers(ref mcPlayers);
-            ShowGGA();
+            ReloadGGA(mcGGA.iYear);
         }
 
         /// <summary>
@@ -595,7 +591,7 @@ namespace Galviren
 
         #endregion
 
-        #region Mail (issue 8)
+        #region Mail
 
         /// <summary>
         /// Rankings need a season; a playoff ranking is offered only for the types with a playoff file.
@@ -635,7 +631,6 @@ namespace Galviren
 
         private void ShowRankingMail(RankingType rtRankingType, bool bPlayoff)
         {
-            // fMain does not keep the players yet: the mail reads them from the players file.
             Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
             using (fMail f = new fMail(mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, new MailManager(mcSettings).CheckSMTPEMailParameters(), Width, Height, bPlayoff))
             {
