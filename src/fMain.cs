@@ -311,7 +311,7 @@ namespace Galviren
                 {
                     tsmiPlayoff.DropDownItems.Add(asTypes[iType], null, (o, e) => ChoosePlayoffGames(rtRankingType));
                 }
-                Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType));
+                Playoff cPlayoff = LoadPlayoff(rtRankingType);
                 if (cPlayoff == null)
                 {
                     continue;
@@ -358,7 +358,7 @@ namespace Galviren
                 return;
             }
             RankingType rtRankingType = (RankingType)e.Node.Parent.Tag;
-            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType));
+            Playoff cPlayoff = LoadPlayoff(rtRankingType);
             GGAGame cGame = cPlayoff.lPlayoffGames[e.Node.Index];
             // fResults matches the game by the long name of its branch, which in the GGA playoff
             // differs from game to game.
@@ -482,13 +482,24 @@ namespace Galviren
         private void ReloadGGA(int iYear)
         {
             mcGGA = LoadFile<GGA>(GetGGAFilename(msGGAFilesPath, iYear));
-            string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
-            Array.Sort(asGGAFiles);
-            if (mcGGA == null && asGGAFiles.Length > 0)
+            if (mcGGA == null)
             {
-                mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
+                string[] asGGAFiles = Directory.GetFiles(msGGAFilesPath, GetGGAFilenameRoot() + "????" + GetExtension());
+                Array.Sort(asGGAFiles);
+                if (asGGAFiles.Length > 0)
+                {
+                    mcGGA = LoadFile<GGA>(asGGAFiles[asGGAFiles.Length - 1]);
+                }
             }
             ShowGGA();
+        }
+
+        /// <summary>
+        /// The current season's playoff of the type, or null when it has no file.
+        /// </summary>
+        private Playoff LoadPlayoff(RankingType rtRankingType)
+        {
+            return LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType));
         }
 
         private void tsmiGames_Click(object sender, EventArgs e)
@@ -582,7 +593,7 @@ namespace Galviren
                 return;
             }
             RankingType rtRankingType = (RankingType)((ToolStripItem)sender).Tag;
-            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
+            Playoff cPlayoff = LoadPlayoff(rtRankingType) ?? new Playoff();
             using (fGGARanking fForm = new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height))
             {
                 fForm.ShowDialog(this);
@@ -631,7 +642,7 @@ namespace Galviren
 
         private void ShowRankingMail(RankingType rtRankingType, bool bPlayoff)
         {
-            Playoff cPlayoff = LoadFile<Playoff>(GetPlayoffFilename(msGGAFilesPath, mcGGA.iYear, rtRankingType)) ?? new Playoff();
+            Playoff cPlayoff = LoadPlayoff(rtRankingType) ?? new Playoff();
             using (fMail f = new fMail(mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, new MailManager(mcSettings).CheckSMTPEMailParameters(), Width, Height, bPlayoff))
             {
                 f.ShowDialog(this);
