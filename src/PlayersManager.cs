@@ -33,7 +33,7 @@ namespace Galviren
 
             ModifiedPlayers cModifiedPlayers = new ModifiedPlayers(msGGAFilesPath);
 
-            fPlayers dlgOpen = new fPlayers(ilImages, cPlayers, cModifiedPlayers, msGGAFilesPath,
+            using fPlayers dlgOpen = new fPlayers(ilImages, cPlayers, cModifiedPlayers, msGGAFilesPath,
                     cGGA.iYear, iWidth, iHeight);
             if (dlgOpen.ShowDialog(fForm) == DialogResult.OK)
             {

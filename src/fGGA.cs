@@ -869,7 +869,7 @@ namespace Galviren
       if (lv.SelectedItems.Count == 0) return;
 
       ListViewItem lviScore = lv.SelectedItems[0];
-      fSettingsScore fSettingsScore = new fSettingsScore(Convert.ToInt16(lviScore.SubItems[0].Text), Convert.ToDouble(lviScore.SubItems[1].Text));
+      using fSettingsScore fSettingsScore = new fSettingsScore(Convert.ToInt16(lviScore.SubItems[0].Text), Convert.ToDouble(lviScore.SubItems[1].Text));
 
       if (fSettingsScore.ShowDialog(this) == DialogResult.OK)
       {

@@ -239,7 +239,7 @@ namespace Galviren
         private void bAdd_Click(object sender, EventArgs e)
         {
             // Year 0 is passed instead of a season year to create a new one.
-            fGGA f = new fGGA(milImages, mcSettings, mcGames, msPath, 0, this.Width, this.Height);
+            using fGGA f = new fGGA(milImages, mcSettings, mcGames, msPath, 0, this.Width, this.Height);
 
             if (f.ShowDialog(this) == DialogResult.OK)
             {
@@ -323,7 +323,7 @@ namespace Galviren
                 return;
             }
             var lvSelectedItem = lvGGAs.SelectedItems[0];
-            fGGA f = new fGGA(milImages, mcSettings, mcGames, msPath, Convert.ToInt16(lvSelectedItem.SubItems[0].Text.Substring(5, 4)), this.Width, this.Height);
+            using fGGA f = new fGGA(milImages, mcSettings, mcGames, msPath, Convert.ToInt16(lvSelectedItem.SubItems[0].Text.Substring(5, 4)), this.Width, this.Height);
             if (f.ShowDialog(this) == DialogResult.OK)
             {
                 mbModified = true;

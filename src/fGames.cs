@@ -275,7 +275,7 @@ namespace Galviren
         }
         private void bAdd_Click(object sender, EventArgs e)
         {
-            fGame cGame = new fGame(string.Empty, string.Empty);
+            using fGame cGame = new fGame(string.Empty, string.Empty);
             if (cGame.ShowDialog(this) == DialogResult.OK)
             {
                 Tuple<string, string> tuGame = cGame.GetGame();
@@ -299,7 +299,7 @@ namespace Galviren
                 ListViewItem lviGame = lvGames.SelectedItems[0];
                 string sOldBranch = GetBranch(lviGame);
                 string sOldName = lviGame.SubItems[0].Text;
-                fGame cGame = new fGame(lviGame.Group.Header, sOldName);
+                using fGame cGame = new fGame(lviGame.Group.Header, sOldName);
                 if (cGame.ShowDialog(this) == DialogResult.OK)
                 {
                     Tuple<string, string> tuGame = cGame.GetGame();

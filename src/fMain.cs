@@ -269,17 +269,21 @@ namespace Galviren
         /// </summary>
         private void ShowStatistics(StatisticType stType, RankingType rtRankingType)
         {
-            fStatistics f = stType == StatisticType.Other
+            using (fStatistics f = stType == StatisticType.Other
                 ? new fStatistics(milImages, mcSettings, mcPlayers, msGGAFilesPath, rtRankingType, Width, Height)
-                : new fStatistics(milImages, mcSettings, mcPlayers, msGGAFilesPath, stType, rtRankingType, Width, Height);
-            f.ShowDialog(this);
+                : new fStatistics(milImages, mcSettings, mcPlayers, msGGAFilesPath, stType, rtRankingType, Width, Height))
+            {
+                f.ShowDialog(this);
+            }
             SaveSettings();
         }
 
         private void tsmiHallOfFame_Click(object sender, EventArgs e)
         {
-            fHallOfFame f = new fHallOfFame(milImages, mcSettings, mcPlayers, msGGAFilesPath, Width, Height);
-            f.ShowDialog(this);
+            using (fHallOfFame f = new fHallOfFame(milImages, mcSettings, mcPlayers, msGGAFilesPath, Width, Height))
+            {
+                f.ShowDialog(this);
+            }
         }
 
         #endregion
@@ -317,7 +321,12 @@ namespace Galviren
                     continue;
                 }
                 tsmiRankings.DropDownItems.Add(asTypes[iType], null, (o, e) =>
-                    new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height, true).ShowDialog(this));
+                {
+                    using (fGGARanking f = new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height, true))
+                    {
+                        f.ShowDialog(this);
+                    }
+                });
 
                 // The playoff node holds its type; its game nodes follow the order of the file's games.
                 TreeNode tnPlayoff = tvGGA.Nodes.Add(Resources.ToPlayoff + asTypes[iType], Resources.ToPlayoff + asTypes[iType], iType == 0 ? 5 : iType, iType == 0 ? 5 : iType);
@@ -341,10 +350,12 @@ namespace Galviren
 
         private void ChoosePlayoffGames(RankingType rtRankingType)
         {
-            fPlayoff fForm = new fPlayoff(milImages, rtRankingType, mcGames, msGGAFilesPath, mcGGA.iYear, Width, Height);
-            if (fForm.ShowDialog(this) == DialogResult.OK)
+            using (fPlayoff fForm = new fPlayoff(milImages, rtRankingType, mcGames, msGGAFilesPath, mcGGA.iYear, Width, Height))
             {
-                ShowGGA();
+                if (fForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    ShowGGA();
+                }
             }
         }
 
@@ -363,8 +374,11 @@ namespace Galviren
             // fResults matches the game by the long name of its branch, which in the GGA playoff
             // differs from game to game.
             string sBranch = masBranches[Array.IndexOf(masBranchCodes, cGame.sBranch)];
-            new fResults(mbIsAdmin, milImages, msGGAFilesPath, mcSettings, mcPlayers, mcPlayersManager, mcGGA, cPlayoff, sBranch,
-                cGame.sName, cGame.bPlayoffSemifinalOnly, rtRankingType, Width, Height).ShowDialog(this);
+            using (fResults fForm = new fResults(mbIsAdmin, milImages, msGGAFilesPath, mcSettings, mcPlayers, mcPlayersManager, mcGGA, cPlayoff, sBranch,
+                cGame.sName, cGame.bPlayoffSemifinalOnly, rtRankingType, Width, Height))
+            {
+                fForm.ShowDialog(this);
+            }
             ReloadGGA(mcGGA.iYear);
         }
 
@@ -466,10 +480,12 @@ namespace Galviren
         private void tsmiGGAs_Click(object sender, EventArgs e)
         {
             int iYear = mcGGA != null ? mcGGA.iYear : 0;
-            fGGAs f = new fGGAs(milImages, mcSettings, mcGames, msGGAFilesPath, iYear, false, Width, Height);
-            if (f.ShowDialog(this) == DialogResult.OK)
+            using (fGGAs f = new fGGAs(milImages, mcSettings, mcGames, msGGAFilesPath, iYear, false, Width, Height))
             {
-                iYear = f.GetGGAYear();
+                if (f.ShowDialog(this) == DialogResult.OK)
+                {
+                    iYear = f.GetGGAYear();
+                }
             }
             // Add, edit and delete change the files while the dialog is open, so the season is
             // read again whatever the answer.
@@ -505,13 +521,15 @@ namespace Galviren
         private void tsmiGames_Click(object sender, EventArgs e)
         {
             ModifiedGames cModifiedGames = new ModifiedGames();
-            fGames f = new fGames(milImages, mcGames, cModifiedGames, Width, Height);
-            if (f.ShowDialog(this) == DialogResult.OK)
+            using (fGames f = new fGames(milImages, mcGames, cModifiedGames, Width, Height))
             {
-                mcGames = f.GetGames();
-                SaveFile(msGamesFilename, mcGames);
-                UpdateGames(cModifiedGames);
-                ReloadGGA(mcGGA != null ? mcGGA.iYear : 0);
+                if (f.ShowDialog(this) == DialogResult.OK)
+                {
+                    mcGames = f.GetGames();
+                    SaveFile(msGamesFilename, mcGames);
+                    UpdateGames(cModifiedGames);
+                    ReloadGGA(mcGGA != null ? mcGGA.iYear : 0);
+                }
             }
         }
 
@@ -552,11 +570,13 @@ namespace Galviren
 
         private void tsmiSettings_Click(object sender, EventArgs e)
         {
-            fSettings f = new fSettings(mbIsAdmin, mcSettings, Width, Height);
-            if (f.ShowDialog(this) == DialogResult.OK)
+            using (fSettings f = new fSettings(mbIsAdmin, mcSettings, Width, Height))
             {
-                mcSettings = f.GetSettings();
-                SaveSettings();
+                if (f.ShowDialog(this) == DialogResult.OK)
+                {
+                    mcSettings = f.GetSettings();
+                    SaveSettings();
+                }
             }
         }
 

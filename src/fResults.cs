@@ -602,7 +602,7 @@ namespace Galviren
 
             // The score popup opens just below the selected row, offset by the form and list
             // positions.
-            fScore fForm = new fScore(item.SubItems[1].Text, Left + lvResults.Left + item.Bounds.X,
+            using fScore fForm = new fScore(item.SubItems[1].Text, Left + lvResults.Left + item.Bounds.X,
                 Top + lvResults.Top + item.Bounds.Y + item.Bounds.Height, iOldScore, mhAssignedRankings);
             if (fForm.ShowDialog(this) == DialogResult.OK)
             {
@@ -677,7 +677,7 @@ namespace Galviren
 
         private void bSearch_Click(object sender, System.EventArgs e)
         {
-            fSearchPlayer fForm = new fSearchPlayer(false);
+            using fSearchPlayer fForm = new fSearchPlayer(false);
             if (fForm.ShowDialog(this) == DialogResult.OK)
             {
                 string sLastName = fForm.GetLastName().Trim().ToUpper();

@@ -224,7 +224,7 @@ namespace Galviren
             ListViewItem cRow = lv.SelectedItems[0];
 
             // Both cells of the selected row must hold integer text, or Convert.ToInt16 throws.
-            fSettingsScore cTmp = new fSettingsScore(Convert.ToInt16(cRow.SubItems[0].Text), Convert.ToInt16(cRow.SubItems[1].Text));
+            using fSettingsScore cTmp = new fSettingsScore(Convert.ToInt16(cRow.SubItems[0].Text), Convert.ToInt16(cRow.SubItems[1].Text));
 
             if (cTmp.ShowDialog(this) == DialogResult.OK)
             {

@@ -3383,7 +3383,7 @@ namespace Galviren
         /// <param name="e">The event arguments</param>
         private void bSearch_Click(object sender, System.EventArgs e)
         {
-            fSearchPlayer fsp = new fSearchPlayer(false);
+            using fSearchPlayer fsp = new fSearchPlayer(false);
             if (fsp.ShowDialog(this) == DialogResult.OK)
             {
                 SearchNameAndSetRow(fsp.GetLastName().Trim(), fsp.GetName().Trim());

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -83,6 +84,39 @@ namespace Galviren.Tests
             }
             ProgramFolder.AssertAllAnswered();
             Assert.Equal(2, iGames);
+        }
+
+        [Fact]
+        public void GameDialogsAreDisposedOnceClosedAndACollectionLeavesTheProgramRunning()
+        {
+            List<fGame> lDialogs = new List<fGame>();
+            int iGames;
+            using (fGames f = new fGames(new ImageList(), NewGames(), new ModifiedGames(), 800, 600))
+            {
+                f.Show();
+                for (int i = 0; i < 5; i++)
+                {
+                    // Ok with an empty name shows its message, then Annulla closes the dialog.
+                    ProgramFolder.Answer<fGame>(g => g.BeginInvoke(new Action(() =>
+                    {
+                        lDialogs.Add(g);
+                        ProgramFolder.Find<Button>(g, "bOk").PerformClick();
+                        ProgramFolder.Find<Button>(g, "bCancel").PerformClick();
+                    })));
+                    ProgramFolder.AnswerMessageBox("OK");
+                    ProgramFolder.Find<Button>(f, "bAdd").PerformClick();
+                }
+                // Finalized undisposed, a dialog lays out again from the finalizer thread, which can end the process.
+                Assert.Equal(5, lDialogs.Count(g => g.IsDisposed));
+                lDialogs.Clear();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                ProgramFolder.Answer(Fill(Resources.KingOfHearts, "Carcassonne"));
+                ProgramFolder.Find<Button>(f, "bAdd").PerformClick();
+                iGames = f.GetGames().lGames.Count;
+            }
+            ProgramFolder.AssertAllAnswered();
+            Assert.Equal(3, iGames);
         }
     }
 }
