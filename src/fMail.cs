@@ -616,7 +616,7 @@ namespace Galviren
 
          #endregion
 
-         StreamReader oRead = new StreamReader(WebRequest.Create(sTelegramUrl).GetResponse().GetResponseStream());
+         using StreamReader oRead = new StreamReader(WebRequest.Create(sTelegramUrl).GetResponse().GetResponseStream());
          string someText = string.Empty;
          StringBuilder oSb = new StringBuilder();
          while (someText != null)

@@ -26,38 +26,40 @@ namespace Galviren.Tests
             public readonly Task<string> Received;
             public int Port => ((IPEndPoint)mtlListener.LocalEndpoint).Port;
 
-            public LocalServer(bool bSmtp, int iPort = 0)
+            public LocalServer(bool bSmtp, int iPort = 0, int iRequests = 1)
             {
                 mtlListener = new TcpListener(IPAddress.Loopback, iPort);
                 mtlListener.Start();
-                Received = Task.Run(() =>
+                Received = Task.Run(() => string.Join("\n", Enumerable.Range(0, iRequests).Select(i => Serve(bSmtp))));
+            }
+
+            private string Serve(bool bSmtp)
+            {
+                using (TcpClient tcClient = mtlListener.AcceptTcpClient())
+                using (StreamReader srIn = new StreamReader(tcClient.GetStream(), Encoding.ASCII))
+                using (StreamWriter swOut = new StreamWriter(tcClient.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
                 {
-                    using (TcpClient tcClient = mtlListener.AcceptTcpClient())
-                    using (StreamReader srIn = new StreamReader(tcClient.GetStream(), Encoding.ASCII))
-                    using (StreamWriter swOut = new StreamWriter(tcClient.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+                    if (!bSmtp)
                     {
-                        if (!bSmtp)
-                        {
-                            string sRequest = srIn.ReadLine();
-                            while (!string.IsNullOrEmpty(srIn.ReadLine())) { }
-                            swOut.Write("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: 11\r\nConnection: close\r\n\r\n{\"ok\":true}");
-                            return sRequest;
-                        }
-                        StringBuilder sbData = new StringBuilder();
-                        swOut.WriteLine("220 localhost");
-                        for (string sLine = srIn.ReadLine(); sLine != null && !sLine.StartsWith("QUIT"); sLine = srIn.ReadLine())
-                        {
-                            if (sLine.StartsWith("DATA"))
-                            {
-                                swOut.WriteLine("354 go on");
-                                for (string sData = srIn.ReadLine(); sData != null && sData != "."; sData = srIn.ReadLine()) sbData.Append(sData + "\r\n");
-                            }
-                            swOut.WriteLine("250 ok");
-                        }
-                        swOut.WriteLine("221 bye");
-                        return sbData.ToString();
+                        string sRequest = srIn.ReadLine();
+                        while (!string.IsNullOrEmpty(srIn.ReadLine())) { }
+                        swOut.Write("HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: 11\r\nConnection: close\r\n\r\n{\"ok\":true}");
+                        return sRequest;
                     }
-                });
+                    StringBuilder sbData = new StringBuilder();
+                    swOut.WriteLine("220 localhost");
+                    for (string sLine = srIn.ReadLine(); sLine != null && !sLine.StartsWith("QUIT"); sLine = srIn.ReadLine())
+                    {
+                        if (sLine.StartsWith("DATA"))
+                        {
+                            swOut.WriteLine("354 go on");
+                            for (string sData = srIn.ReadLine(); sData != null && sData != "."; sData = srIn.ReadLine()) sbData.Append(sData + "\r\n");
+                        }
+                        swOut.WriteLine("250 ok");
+                    }
+                    swOut.WriteLine("221 bye");
+                    return sbData.ToString();
+                }
             }
 
             public void Dispose()
@@ -250,20 +252,23 @@ namespace Galviren.Tests
             // The test project's App.config points the address at this machine.
             Match mUrl = Regex.Match(ConfigurationManager.AppSettings["TelegramUrl"] ?? string.Empty, @"^http://127\.0\.0\.1:(\d+)/");
             Assert.True(mUrl.Success);
-            using (LocalServer cBotApi = new LocalServer(false, int.Parse(mUrl.Groups[1].Value)))
+            // Three posts in a row: each must give its connection back.
+            using (LocalServer cBotApi = new LocalServer(false, int.Parse(mUrl.Groups[1].Value), 3))
             {
                 using (fMail f = new fMail(new Settings(), string.Empty, string.Empty, false, 800, 600))
                 {
                     f.Show();
-                    ProgramFolder.Find<RichTextBox>(f, "rtbMessage").Text = "Serata di giochi venerdì & sabato";
-                    ProgramFolder.AnswerMessageBox("Yes");
-                    ProgramFolder.Find<Button>(f, "bTelegram").PerformClick();
+                    for (int i = 1; i <= 3; i++)
+                    {
+                        ProgramFolder.Find<RichTextBox>(f, "rtbMessage").Text = "Serata di giochi venerdì & sabato " + i;
+                        ProgramFolder.AnswerMessageBox("Yes");
+                        ProgramFolder.Find<Button>(f, "bTelegram").PerformClick();
+                    }
                 }
                 Wait(() => cBotApi.Received.IsCompleted);
-                string sRequest = cBotApi.Received.Result;
-                Match mRequest = Regex.Match(sRequest, @"^GET /bot[^/]+/sendMessage\?chat_id=[^&]+&text=(\S*) HTTP");
-                Assert.True(mRequest.Success, sRequest);
-                Assert.Equal("Serata di giochi venerdì & sabato", Uri.UnescapeDataString(mRequest.Groups[1].Value));
+                string sRequests = cBotApi.Received.Result;
+                MatchCollection mcRequests = Regex.Matches(sRequests, @"^GET /bot[^/]+/sendMessage\?chat_id=[^&]+&text=(\S*) HTTP", RegexOptions.Multiline);
+                Assert.Equal(new[] { 1, 2, 3 }.Select(i => "Serata di giochi venerdì & sabato " + i), mcRequests.Cast<Match>().Select(m => Uri.UnescapeDataString(m.Groups[1].Value)));
             }
             ProgramFolder.AssertAllAnswered();
         }
