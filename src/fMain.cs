@@ -294,7 +294,7 @@ namespace Galviren
 
         /// <summary>
         /// Adds to the tree each playoff of the season whose file exists, with its games, and fills
-        /// the Playoff menu: the choice of the games of each type with more than one playoff player,
+        /// the Playoff menu: the administrator's choice of the games of each type with more than one playoff player,
         /// and the playoff ranking of each type with a file.
         /// </summary>
         private void ShowPlayoffs()
@@ -311,7 +311,7 @@ namespace Galviren
             for (int iType = 0; iType < martPlayoffTypes.Length; iType++)
             {
                 RankingType rtRankingType = martPlayoffTypes[iType];
-                if (aiPlayoffPlayers[iType] > 1)
+                if (mbIsAdmin && aiPlayoffPlayers[iType] > 1)
                 {
                     tsmiPlayoff.DropDownItems.Add(asTypes[iType], null, (o, e) => ChoosePlayoffGames(rtRankingType));
                 }
@@ -480,7 +480,7 @@ namespace Galviren
         private void tsmiGGAs_Click(object sender, EventArgs e)
         {
             int iYear = mcGGA != null ? mcGGA.iYear : 0;
-            using (fGGAs f = new fGGAs(milImages, mcSettings, mcGames, msGGAFilesPath, iYear, false, Width, Height))
+            using (fGGAs f = new fGGAs(milImages, mcSettings, mcGames, msGGAFilesPath, iYear, !mbIsAdmin, Width, Height))
             {
                 if (f.ShowDialog(this) == DialogResult.OK)
                 {

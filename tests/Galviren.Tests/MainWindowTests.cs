@@ -41,6 +41,35 @@ namespace Galviren.Tests
         }
 
         [Fact]
+        public void OnlyTheAdministratorEditsSeasonsAndChoosesPlayoffGames()
+        {
+            ProgramFolder.Reset();
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), new GGA { iYear = 2024, iStatusPlayoffPlayers = 4 });
+            foreach (bool bAdmin in new[] { false, true })
+            {
+                using (fMain f = new fMain())
+                {
+                    f.Show();
+                    if (bAdmin)
+                    {
+                        ProgramFolder.Admin(f);
+                    }
+                    bool[] abShown = null;
+                    ProgramFolder.Answer<fGGAs>(fs =>
+                    {
+                        abShown = new[] { "bAdd", "bEdit", "bDelete" }.Select(s => ProgramFolder.Find<Button>(fs, s).Visible).ToArray();
+                        ProgramFolder.Find<Button>(fs, "bCancel").PerformClick();
+                    });
+                    ProgramFolder.ClickMenu(f, "tsmiGGAs");
+                    Assert.Equal(new[] { bAdmin, bAdmin, bAdmin }, abShown);
+                    ToolStripMenuItem tsmiPlayoff = (ToolStripMenuItem)f.MainMenuStrip.Items["tsmiPlayoff"];
+                    Assert.Equal(bAdmin, tsmiPlayoff.DropDownItems.Cast<ToolStripItem>().Any(i => i.Text == Resources.GGA));
+                }
+            }
+            ProgramFolder.AssertAllAnswered();
+        }
+
+        [Fact]
         public void PlayoffFileNamesDifferPerTypeAndNeverMatchTheSeasonPattern()
         {
             Regex rSeason = new Regex(@"^Galviren\.\d{4}\.xml$");

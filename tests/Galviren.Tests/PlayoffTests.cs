@@ -154,6 +154,7 @@ namespace Galviren.Tests
             using (fMain f = new fMain())
             {
                 f.Show();
+                ProgramFolder.Admin(f);
                 // GGA (4 playoff players) and King of Hearts (2) are offered, the branches with none are not.
                 Assert.Equal(new[] { Resources.GGA, Resources.KingOfHearts }, PlayoffMenu(f).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                 ProgramFolder.Answer<fPlayoff>(fp =>
@@ -199,7 +200,7 @@ namespace Galviren.Tests
             using (fMain f = new fMain())
             {
                 f.Show();
-                typeof(fMain).GetField("mbIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
+                ProgramFolder.Admin(f);
                 ProgramFolder.Answer<fResults>(fr =>
                 {
                     ListView lv = ProgramFolder.Find<ListView>(fr, "lvResults");

@@ -55,6 +55,15 @@ namespace Galviren.Tests
         }
 
         /// <summary>
+        /// Makes the main window the administrator's, as the start with /admin does, and shows its season again.
+        /// </summary>
+        public static void Admin(fMain f)
+        {
+            typeof(fMain).GetField("mbIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
+            typeof(fMain).GetMethod("ShowGGA", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+        }
+
+        /// <summary>
         /// Clicks the main window's menu item of that name.
         /// </summary>
         public static void ClickMenu(Form fForm, string sName)

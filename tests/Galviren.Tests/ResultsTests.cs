@@ -86,7 +86,7 @@ namespace Galviren.Tests
             ProgramFolder.Write(Path.Combine(ProgramFolder.Files, "Players.xml"), cPlayers);
             using (fMain f = new fMain())
             {
-                typeof(fMain).GetField("mbIsAdmin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, true);
+                ProgramFolder.Admin(f);
                 f.Show();
                 TreeView tv = ProgramFolder.Find<TreeView>(f, "tvGGA");
                 MethodInfo miDoubleClick = typeof(fMain).GetMethod("tvGGA_NodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -54,6 +54,7 @@ namespace Galviren.Tests
             using (fMain f = new fMain())
             {
                 f.Show();
+                ProgramFolder.Admin(f);
                 ProgramFolder.Answer<fGGAs>(fs => fs.BeginInvoke(new Action(() =>
                 {
                     ProgramFolder.Find<Button>(fs, "bAdd").PerformClick();
@@ -110,6 +111,7 @@ namespace Galviren.Tests
             using (fMain f = new fMain())
             {
                 f.Show();
+                ProgramFolder.Admin(f);
                 TreeView tv = ProgramFolder.Find<TreeView>(f, "tvGGA");
                 // Choose 2023
                 ProgramFolder.Answer<fGGAs>(fs =>
