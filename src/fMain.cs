@@ -294,8 +294,8 @@ namespace Galviren
 
         /// <summary>
         /// Adds to the tree each playoff of the season whose file exists, with its games, and fills
-        /// the Playoff menu: the administrator's choice of the games of each type with more than one playoff player,
-        /// and the playoff ranking of each type with a file.
+        /// the Playoff menu: the administrator's choice of the games of each type with more than one
+        /// playoff player, and the playoff ranking of each type with a file.
         /// </summary>
         private void ShowPlayoffs()
         {
