@@ -396,6 +396,10 @@ namespace Galviren
                 if (Path.GetFileNameWithoutExtension(sGFile).StartsWith("Galviren.Playoff"))
                 {
                     Playoff cPlayoff = LoadPlayoff(sGFile);
+                    if (cPlayoff == null)
+                    {
+                        continue;
+                    }
 
                     bool bUpdate = false;
 
@@ -428,6 +432,10 @@ namespace Galviren
                 else
                 {
                     GGA cGGA = LoadGGA(sGFile);
+                    if (cGGA == null)
+                    {
+                        continue;
+                    }
 
                     bool bUpdate = false;
 
@@ -575,6 +583,10 @@ namespace Galviren
             foreach (string sCFile in asCFiles)
             {
                 Circuit cCircutit = LoadCircuit(sCFile);
+                if (cCircutit == null)
+                {
+                    continue;
+                }
                 
                 if (cCircuit != null)
                 {

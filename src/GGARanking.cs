@@ -131,9 +131,10 @@ namespace Galviren
       for (int iCount = 0; iCount < this.mlRankingPlayers.Count; iCount++)
       {
         this.mlRankingPlayers[iCount].iRanking = iCount + 1;
-        // Previous values start at zero, so a first player with all scores zero compares equal to
-        // the start values; ties need equal scores and equal podium counts.
-        if (this.mlRankingPlayers[iCount].dGGAScore == dPreviousGGAScore &&
+        // The first player has no one before him to tie with; ties need equal scores and equal
+        // podium counts.
+        if (iCount > 0 &&
+            this.mlRankingPlayers[iCount].dGGAScore == dPreviousGGAScore &&
             this.mlRankingPlayers[iCount].dTotalScore == dPreviousTotalScore &&
             this.mlRankingPlayers[iCount].dBranchScore == dPreviousBranchScore)
         {

@@ -38,9 +38,7 @@ namespace Galviren
             if (dlgOpen.ShowDialog(fForm) == DialogResult.OK)
             {
                 cPlayers = dlgOpen.GetPlayers();
-                SavePlayers(ref cPlayers);
-
-                bModified = true;
+                bModified = SavePlayers(ref cPlayers);
             }
             
             // Modified players are applied to the season only after the list has been saved.
@@ -77,7 +75,7 @@ namespace Galviren
         // ---------------------------------------------------------------------
         // SavePlayers
         // ---------------------------------------------------------------------
-        public void SavePlayers(ref Players cPlayers)
+        public bool SavePlayers(ref Players cPlayers)
         {
             try
             {
@@ -87,10 +85,12 @@ namespace Galviren
                     cSerializer.Serialize(cWriter, cPlayers);
                     cWriter.Close();
                 }
+                return true;
             }
             catch (Exception cEx)
             {
                 MessageBox.Show(cEx.Message);
+                return false;
             }
         }
     }

@@ -125,7 +125,7 @@ namespace Galviren
               string sTitle1 = "/title1:\"Expected result \"";
               string sTitle2 = "/title2:\"Current result of \"";
 
-              System.Diagnostics.Process pProcess = new System.Diagnostics.Process();
+              using System.Diagnostics.Process pProcess = new System.Diagnostics.Process();
               pProcess.StartInfo.RedirectStandardOutput = false;
               pProcess.StartInfo.Arguments = "";
               pProcess.StartInfo.FileName = Path.Combine(msFilesPath, "sgdm.exe");

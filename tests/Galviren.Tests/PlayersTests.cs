@@ -79,6 +79,11 @@ namespace Galviren.Tests
             cCircuit.lCircuitGames[0].lCircuitGameScore.Add(new CircuitGameScore { sLastName1 = "Bianchi", sName1 = "Anna", sOpponentLastName2 = "Rossi", sOpponentName2 = "Mario" });
             string sCircuit = Path.Combine(sCircuits, "Bubo.Test.2024.xml");
             ProgramFolder.Write(sCircuit, cCircuit);
+            // Unreadable season, playoff and circuit files are reported and skipped.
+            foreach (string sBad in new[] { fMain.GetGGAFilename(ProgramFolder.GGA, 2023), fMain.GetPlayoffFilename(ProgramFolder.GGA, 2023, RankingType.GGA), Path.Combine(sCircuits, "Bubo.Test.2023.xml") })
+            {
+                File.WriteAllText(sBad, "?");
+            }
             Players cPlayers = OnePlayer();
             Players cGiven = cPlayers;
             GGA cGGA = ProgramFolder.Read<GGA>(fMain.GetGGAFilename(ProgramFolder.GGA, 2024));
@@ -90,6 +95,10 @@ namespace Galviren.Tests
                 ProgramFolder.Find<Button>(d, "bEdit").PerformClick();
                 ProgramFolder.Find<Button>(d, "bOk").PerformClick();
             });
+            for (int i = 0; i < 3; i++)
+            {
+                ProgramFolder.AnswerMessageBox("OK");
+            }
             Assert.True(new PlayersManager(ProgramFolder.GGA, PlayersFile).OpenPlayers(null, ref cPlayers, cGGA, new ImageList(), 800, 600));
 
             Assert.Same(cGiven, cPlayers);

@@ -88,6 +88,11 @@ namespace Galviren.Tests
             Assert.Equal(new[] { Resources.ToPlayoff, Resources.ToPlayoff, Resources.ToPlayoff, Resources.GGAFemale, "" }, lGGA.Select(p => p.sNotes));
             var lBranch = new CalculateGGARanking(new Settings(), Women("D"), cGGA, RankingType.KingOfHearts).GetScores(RankingType.KingOfHearts);
             Assert.Equal(new[] { Resources.KingOfHearts, "", "", Resources.QueenOfHearts, "" }, lBranch.Select(p => p.sNotes));
+
+            // With no points and no podiums yet, the top players tie at rank 1.
+            cGGA = Season("KoH:H1:A=04,B=05");
+            cGGA.lGGAScores.Clear();
+            Assert.Equal(new[] { 1, 1 }, new CalculateGGARanking(new Settings(), new Players(), cGGA, RankingType.GGA).GetScores(RankingType.GGA).Select(p => p.iRanking));
         }
 
         [Fact]
