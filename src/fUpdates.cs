@@ -293,14 +293,16 @@ namespace Galviren
 
                         if (!string.IsNullOrEmpty(lvAdd.SubItems[2].Text))
                         {
-                            iCV1 = int.Parse(lvAdd.SubItems[2].Text.Substring(0, 1));
-                            iCV2 = int.Parse(lvAdd.SubItems[2].Text.Substring(2, 1));
-                            iCV3 = int.Parse(lvAdd.SubItems[2].Text.Substring(4, 1));
+                            string[] asCV = (lvAdd.SubItems[2].Text.Split('+')[0] + ".0.0").Split('.');   // "1.10.0+<commit>": its three numbers, a missing one 0
+                            iCV1 = int.Parse(asCV[0]);
+                            iCV2 = int.Parse(asCV[1]);
+                            iCV3 = int.Parse(asCV[2]);
                         }
 
-                        iRV1 = int.Parse(mhtFilesVersion[lvAdd.SubItems[1].Text].ToString().Substring(0, 1));
-                        iRV2 = int.Parse(mhtFilesVersion[lvAdd.SubItems[1].Text].ToString().Substring(2, 1));
-                        iRV3 = int.Parse(mhtFilesVersion[lvAdd.SubItems[1].Text].ToString().Substring(4, 1));
+                        string[] asRV = (mhtFilesVersion[lvAdd.SubItems[1].Text].ToString().Split('+')[0] + ".0.0").Split('.');
+                        iRV1 = int.Parse(asRV[0]);
+                        iRV2 = int.Parse(asRV[1]);
+                        iRV3 = int.Parse(asRV[2]);
 
                         lvAdd.SubItems[3].Text = mhtFilesVersion[lvAdd.SubItems[1].Text].ToString();
 
@@ -691,6 +693,11 @@ namespace Galviren
                             {
                                 GGA cGGA = LoadGGA(sMyLocal);
 
+                                if (cGGA == null)                // Unreadable: LoadGGA said so, no playoffs to fetch
+                                {
+                                    continue;
+                                }
+
                                 string sFilename = Path.GetFileNameWithoutExtension(sMyLocal);
                                 int iYear = Convert.ToInt16(sFilename.Substring(sFilename.Length - 4, 4));
 
@@ -1005,7 +1012,10 @@ namespace Galviren
             {
                 sException = err.Message;
                 iReturn = -100;
-                cWS.Abort();
+                if (cWS != null)
+                {
+                    cWS.Abort();
+                }
             }
 
             switch (iReturn)

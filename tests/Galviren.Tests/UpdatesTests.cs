@@ -138,6 +138,31 @@ namespace Galviren.Tests
         }
 
         [Fact]
+        public void ProgramsCompareTheirVersionsPartByPart()
+        {
+            ProgramFolder.Reset();
+            Directory.CreateDirectory(Path.Combine(ProgramFolder.Files, "Circuits"));
+            string sGalviren = Path.Combine(ProgramFolder.Path, "Galviren.exe");
+            File.Copy(typeof(fUpdates).Assembly.Location, sGalviren, true);   // product version "1.0.0+<commit>"
+            try
+            {
+                using (fUpdates f = Updates(new Hashtable { { "Galviren.exe", "1.10.0" }, { "Bubo.exe", "2.1" } }, new Settings(), false))
+                {
+                    Assert.Equal(Resources.UpdateDataToDownload, Row(f, "Galviren.exe").SubItems[4].Text);
+                    Assert.Equal(Resources.UpdateDataToDownload, Row(f, "Bubo.exe").SubItems[4].Text);
+                }
+                using (fUpdates f = Updates(new Hashtable { { "Galviren.exe", "0.10.0" } }, new Settings(), false))
+                {
+                    Assert.Equal(Resources.UpdateDataOk, Row(f, "Galviren.exe").SubItems[4].Text);
+                }
+            }
+            finally
+            {
+                File.Delete(sGalviren);
+            }
+        }
+
+        [Fact]
         public void WebsiteRankingFilesHoldTheComputedRankings()
         {
             ProgramFolder.Reset();
