@@ -978,11 +978,21 @@ namespace Galviren
 
     /// <summary>
     /// While joined, AddGame and RemoveGame use the Diamonds spinner for Clubs games, so the Clubs
-    /// GGA count is zeroed and locked; unjoined, it is free again and counts every Clubs game.
+    /// games already in the tree move to it and the Clubs GGA count is zeroed and locked; unjoined,
+    /// they move back and the Clubs count is free again and counts every Clubs game.
     /// </summary>
     private void cbJoinDiamondsClubs_CheckedChanged(object sender, EventArgs e)
     {
       mbModified = true;
+      int iClubsGames = mtnClubsNode.Nodes.Count;
+      if (cbJoinDiamondsClubs.Checked)
+      {
+        nudGGAKingOfDiamondsValidGames.Maximum += iClubsGames;
+        nudGGAKingOfDiamondsValidGames.Value += iClubsGames;
+      }
+      else
+        nudGGAKingOfDiamondsValidGames.Maximum -= iClubsGames;
+      nudGGAKingOfClubsValidGames.Maximum = iClubsGames;
       nudGGAKingOfClubsValidGames.Value = cbJoinDiamondsClubs.Checked ? 0 : nudGGAKingOfClubsValidGames.Maximum;
       nudGGAKingOfClubsValidGames.Enabled = !cbJoinDiamondsClubs.Checked;
     } // cbJoinDiamondsClubs_CheckedChanged()

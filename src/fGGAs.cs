@@ -146,7 +146,7 @@ namespace Galviren
 
         /// <summary>
         /// Reads the season file for the year and returns its status, notes and start year, where 0
-        /// means no start year is stored.
+        /// means no start year is stored; a file that cannot be read gives empty ones.
         /// </summary>
         private Tuple<string, string, int> GetNotes(string sYear)
         {
@@ -167,6 +167,7 @@ namespace Galviren
             catch (Exception cException)
             {
                 MessageBox.Show(cException.Message);
+                return new Tuple<string, string, int>(string.Empty, string.Empty, 0);
             }
 
             // Ritorna i valori
@@ -196,6 +197,7 @@ namespace Galviren
             catch (Exception cException)
             {
                 MessageBox.Show(cException.Message);
+                return false;
             }
 
             // Ritorna i valori

@@ -169,7 +169,45 @@ namespace Galviren.Tests
                 cbJoin.Checked = false;
                 Assert.Equal(1, nudClubs.Value);
                 Assert.True(nudClubs.Enabled);
+
+                // The Clubs games in the tree move with the checkbox, so each can still be taken out
+                NumericUpDown nudDiamonds = ProgramFolder.Find<NumericUpDown>(g, "nudGGAKingOfDiamondsValidGames");
+                TreeView tvGames = ProgramFolder.Find<TreeView>(g, "tvGGA");
+                cbJoin.Checked = true;
+                Assert.Equal(1, nudDiamonds.Value);
+                tvGames.SelectedNode = tvGames.Nodes[2].Nodes[0];
+                Call(g, "tvGGA_MouseDoubleClick");
+                Assert.Equal(0, nudDiamonds.Maximum);
+                AddGame(g, "Scopa");
+                cbJoin.Checked = false;
+                Assert.Equal(0, nudDiamonds.Maximum);
+                Assert.Equal(1, nudClubs.Value);
+                tvGames.SelectedNode = tvGames.Nodes[2].Nodes[0];
+                Call(g, "tvGGA_MouseDoubleClick");
+                Assert.Equal(0, nudClubs.Maximum);
             }
+        }
+
+        [Fact]
+        public void UnreadableSeasonIsListedAndCanBeDeleted()
+        {
+            ProgramFolder.Reset();
+            string sFilename = fMain.GetGGAFilename(ProgramFolder.GGA, 2023);
+            File.WriteAllText(sFilename, "<GGAStructure><Year>20");
+            string[] asListed;
+            // Its error is shown when the list loads, and again when the delete looks for its games
+            ProgramFolder.AnswerMessageBox("OK");
+            using (fGGAs fs = new fGGAs(new ImageList(), new Settings(), new Games(), ProgramFolder.GGA, 2023, false, 800, 600))
+            {
+                fs.Show();
+                asListed = Rows(fs, "lvGGAs");
+                ProgramFolder.AnswerMessageBox("Yes");
+                ProgramFolder.AnswerMessageBox("OK");
+                ProgramFolder.Find<Button>(fs, "bDelete").PerformClick();
+            }
+            ProgramFolder.AssertAllAnswered();
+            Assert.Equal(new[] { "2022-2023" }, asListed);
+            Assert.False(File.Exists(sFilename));
         }
 
         [Fact]
