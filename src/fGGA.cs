@@ -604,10 +604,10 @@ namespace Galviren
         foreach (ListViewItem lviGame in lvGGAGames.Items)
         {
           // The group header is mapped back to its branch code; any header other than the first
-          // three is taken as King of Spades.
-          if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfHearts) sBranch = Galviren.Properties.Resources.KoH;
-          else if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfDiamonds) sBranch = Galviren.Properties.Resources.KoD;
-          else if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfClubs) sBranch = Galviren.Properties.Resources.KoC;
+          // three, or no group at all, is taken as King of Spades.
+          if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfHearts) sBranch = Galviren.Properties.Resources.KoH;
+          else if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfDiamonds) sBranch = Galviren.Properties.Resources.KoD;
+          else if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfClubs) sBranch = Galviren.Properties.Resources.KoC;
           else sBranch = Galviren.Properties.Resources.KoS;
           // A saved game is restored only if the catalogue has a game with the same branch code
           // and name. Other saved games are not shown in the tree, and SaveGGA then drops them.

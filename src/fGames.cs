@@ -209,7 +209,8 @@ namespace Galviren
         private ModifiedGames mcModifiedGames;
         private bool mbModified;
         /// <summary>
-        /// Items with an unknown branch are left outside all groups and keep their image index.
+        /// Items with an unknown branch go to the last group, which GetGames saves as KoS, and keep
+        /// their image index.
         /// Indexes 10 to 13 must exist in the image list given to the constructor.
         /// </summary>
         private void SetBranch(ListViewItem lviGame, string sBranch)
@@ -235,7 +236,7 @@ namespace Galviren
                 lviGame.ImageIndex = 13;
             }
             else
-                lviGame.Group = null;
+                lviGame.Group = lvGames.Groups[3];
             // Sorting is ascending by item text, so re-sorting after each add or edit keeps names
             // in order within their group.
             lvGames.Sort();

@@ -420,10 +420,8 @@ namespace Galviren
         {
             if (CheckResult())
             {
-                if (mbPlayoff)
-                    SavePlayoff();
-                else
-                    SaveGGA();
+                if (mbPlayoff ? !SavePlayoff() : !SaveGGA())
+                    return;
                 // Cleared first, since under Mono setting DialogResult closes the form at once, and
                 // FormClosing must not ask about unsaved changes.
                 mbModified = false;
@@ -452,7 +450,7 @@ namespace Galviren
             return true;
         }
 
-        private void SaveGGA()
+        private bool SaveGGA()
         {
             bool b = false;
             string sFilename = fMain.GetGGAFilename(msPath, mcGGA.iYear);
@@ -484,8 +482,8 @@ namespace Galviren
                     break;
                 }
             
-            // Errors are only shown in a message box and are not rethrown. StreamWriter overwrites
-            // any existing file.
+            // Errors are shown in a message box and not rethrown; false tells the caller that a
+            // file was not written. StreamWriter overwrites any existing file.
             try
             {
                 XmlSerializer mySerializer = new XmlSerializer(typeof(GGA));
@@ -498,6 +496,7 @@ namespace Galviren
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
 
             if (b)
@@ -513,10 +512,12 @@ namespace Galviren
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
+                    return false;
                 }
+            return true;
         }
 
-        private void SavePlayoff()
+        private bool SavePlayoff()
         {
             string sPlayoffFilename = fMain.GetPlayoffFilename(msPath, mcPlayoff.iYear, mrtRankingType);
             foreach (GGAGame game in mcPlayoff.lPlayoffGames)
@@ -552,7 +553,9 @@ namespace Galviren
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                return false;
             }
+            return true;
         }
 
         private void lvResults_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)

@@ -744,6 +744,7 @@ namespace Galviren
             this.cbGGAShowScore.TabIndex = 22;
             this.cbGGAShowScore.Text = "Visualizza punteggio";
             this.cbGGAShowScore.UseVisualStyleBackColor = true;
+            this.cbGGAShowScore.CheckedChanged += new System.EventHandler(this.GenericChecked_Changed);
             // 
             // cbGGAShowAsDetails
             // 
