@@ -604,10 +604,10 @@ namespace Galviren
         foreach (ListViewItem lviGame in lvGGAGames.Items)
         {
           // The group header is mapped back to its branch code; any header other than the first
-          // three is taken as King of Spades.
-          if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfHearts) sBranch = Galviren.Properties.Resources.KoH;
-          else if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfDiamonds) sBranch = Galviren.Properties.Resources.KoD;
-          else if (lviGame.Group.Header == Galviren.Properties.Resources.KingOfClubs) sBranch = Galviren.Properties.Resources.KoC;
+          // three, or no group at all, is taken as King of Spades.
+          if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfHearts) sBranch = Galviren.Properties.Resources.KoH;
+          else if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfDiamonds) sBranch = Galviren.Properties.Resources.KoD;
+          else if (lviGame.Group?.Header == Galviren.Properties.Resources.KingOfClubs) sBranch = Galviren.Properties.Resources.KoC;
           else sBranch = Galviren.Properties.Resources.KoS;
           // A saved game is restored only if the catalogue has a game with the same branch code
           // and name. Other saved games are not shown in the tree, and SaveGGA then drops them.
@@ -978,11 +978,21 @@ namespace Galviren
 
     /// <summary>
     /// While joined, AddGame and RemoveGame use the Diamonds spinner for Clubs games, so the Clubs
-    /// GGA count is zeroed and locked; unjoined, it is free again and counts every Clubs game.
+    /// games already in the tree move to it and the Clubs GGA count is zeroed and locked; unjoined,
+    /// they move back and the Clubs count is free again and counts every Clubs game.
     /// </summary>
     private void cbJoinDiamondsClubs_CheckedChanged(object sender, EventArgs e)
     {
       mbModified = true;
+      int iClubsGames = mtnClubsNode.Nodes.Count;
+      if (cbJoinDiamondsClubs.Checked)
+      {
+        nudGGAKingOfDiamondsValidGames.Maximum += iClubsGames;
+        nudGGAKingOfDiamondsValidGames.Value += iClubsGames;
+      }
+      else
+        nudGGAKingOfDiamondsValidGames.Maximum -= iClubsGames;
+      nudGGAKingOfClubsValidGames.Maximum = iClubsGames;
       nudGGAKingOfClubsValidGames.Value = cbJoinDiamondsClubs.Checked ? 0 : nudGGAKingOfClubsValidGames.Maximum;
       nudGGAKingOfClubsValidGames.Enabled = !cbJoinDiamondsClubs.Checked;
     } // cbJoinDiamondsClubs_CheckedChanged()
