@@ -31,7 +31,12 @@ namespace Galviren
                 foreach (CircuitGameScore cCircuitGameScore in mcCircuit.lCircuitGames[i].lCircuitGameScore)
                 {
                     if (mcCircuit.bAtPairs)
+                    {
                         sKey = cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1 + " " + cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2;
+                        // The same pair entered in the other order adds to the list already built.
+                        if (mhPlayers.Contains(cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2 + " " + cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1))
+                            sKey = cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2 + " " + cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1;
+                    }
                     else
                         sKey = cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1;
 
@@ -92,9 +97,7 @@ namespace Galviren
                 Player cPlayer2 = (Player)mhPlayersData2[sKey];
 
                 // In pairs mode, a pair whose mirrored key was already ranked is skipped. The same
-                // two people entered in the other order form a separate entry, and that entry's
-                // scores are not added. Hashtable enumeration order decides which of the two
-                // entries is kept.
+                // two people entered in the other order share one entry, built above.
                 if (!mcCircuit.bAtPairs || !hPlayersDone.Contains(cPlayer2.sLastName + " " + cPlayer2.sName + " " + cPlayer1.sLastName + " " + cPlayer1.sName))
                 {
                     lPositions = (List<CircuitScore>)cHashEnumerator.Value;

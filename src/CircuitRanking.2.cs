@@ -198,8 +198,8 @@ namespace Galviren
 
         /// <summary>
         /// Gives positions in list order and gives a shared rank to an entry that ties the one
-        /// before it on every criterion checked. Rank 1 4 4 is possible, but never 1 4 3. Because
-        /// dLastScore starts at 0, the first entry takes this path when its score is 0.
+        /// before it on every criterion checked. Rank 1 4 4 is possible, but never 1 4 3. The first
+        /// entry has no entry before it, so it always keeps rank 1.
         /// </summary>
         private bool SetRanking(bool bHeadToHead = true)
         {
@@ -218,7 +218,7 @@ namespace Galviren
             for (int i = 0; i < mlRankingPlayers.Count; i++)
             {
                 mlRankingPlayers[i].iRanking = i + 1;
-                if (mlRankingPlayers[i].dScore == dLastScore)
+                if (i > 0 && mlRankingPlayers[i].dScore == dLastScore)
                 {
                     // For pairs with head-to-head active, equal scores do not share a rank on this
                     // pass. Both the previous and the current pair are queued under their score,
@@ -379,10 +379,16 @@ namespace Galviren
                             if (CheckPair(crpPlayers1.sLastName1, crpPlayers1.sName1, crpPlayers1.sLastName2, crpPlayers1.sName2,
                                 crpPlayers.sLastName1, crpPlayers.sName1, crpPlayers.sLastName2, crpPlayers.sName2))
                             {
-                                // Dictionary.Add throws if an equal key already exists. Whether a
-                                // repeated opponent is caught depends on how CircuitRankingPlayer
-                                // defines equality.
-                                ddOpponents.Add(crpPlayers2, 0);
+                                // Each row gives a new object, so a repeated opponent is found by
+                                // its names, in either order, and counts once.
+                                bool bFound = false;
+                                foreach (CircuitRankingPlayer crpOpponent in ddOpponents.Keys)
+                                {
+                                    bFound = bFound || CheckPair(crpOpponent.sLastName1, crpOpponent.sName1, crpOpponent.sLastName2, crpOpponent.sName2,
+                                        crpPlayers2.sLastName1, crpPlayers2.sName1, crpPlayers2.sLastName2, crpPlayers2.sName2);
+                                }
+                                if (!bFound)
+                                    ddOpponents.Add(crpPlayers2, 0);
                             }
                         }
                     }
@@ -725,11 +731,10 @@ namespace Galviren
                     p_2.sPair2LastName2 = cgs.sOpponentLastName2;
                     p_2.sPair2Name2 = cgs.sOpponentName2;
 
-                    // Only the row written from ps1's side, with ps1's first player first, counts
-                    // as ps1's score.
+                    // Only the row written from ps1's side, with ps1's players in either order,
+                    // counts as ps1's score.
                     if (p_2.Match(false) == p_1.Match(false)
-                        && cgs.sLastName1 == ps1.sPair1LastName1
-                        && cgs.sName1 == ps1.sPair1Name1
+                        && CheckPair(cgs.sLastName1, cgs.sName1, cgs.sLastName2, cgs.sName2, ps1.sPair1LastName1, ps1.sPair1Name1, ps1.sPair1LastName2, ps1.sPair1Name2)
                         )
                     {
                         dScore1 = (string.IsNullOrEmpty(cgs.sScore) || cgs.sScore == " ") ? 0 : Convert.ToDouble(cgs.sScore);
@@ -747,8 +752,7 @@ namespace Galviren
                             p2_2.sPair2Name2 = cgs2.sOpponentName2;
 
                             if (p2_2.Match(false) == p2_1.Match(false)
-                                && cgs2.sLastName1 == ps2.sPair1LastName1
-                                && cgs2.sName1 == ps2.sPair1Name1
+                                && CheckPair(cgs2.sLastName1, cgs2.sName1, cgs2.sLastName2, cgs2.sName2, ps2.sPair1LastName1, ps2.sPair1Name1, ps2.sPair1LastName2, ps2.sPair1Name2)
                                 )
                             {
                                 dScore2 = (string.IsNullOrEmpty(cgs2.sScore) || cgs2.sScore == " ") ? 0 : Convert.ToDouble(cgs2.sScore);

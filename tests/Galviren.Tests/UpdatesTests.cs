@@ -174,6 +174,52 @@ namespace Galviren.Tests
                 Players(cGenerator.GetFile(), "/Rankings/Player", "Score"));
         }
 
+        [Fact]
+        public void WebsiteCircuitRankingJoinsAPairInEitherOrderRanksFromOneAndCountsAnOpponentOnce()
+        {
+            ProgramFolder.Reset();
+            Directory.CreateDirectory(Path.Combine(ProgramFolder.Files, "Circuits"));
+            Directory.CreateDirectory(Temp);
+            WebSiteRankingGenerator cGenerator = new WebSiteRankingGenerator(new Settings(), new Players(), Temp, ProgramFolder.GGA);
+
+            // Rossi & Verdi entered in the two orders: 5 + 4
+            Assert.Equal(new[] { "Rossi A & Verdi A 1 9", "Bianchi A & Neri A 2 5" }, CircuitRows(cGenerator, "Coppie", new Circuit { bAtPairs = true, iCircuitTotalRounds = 2, iCircuitValidRounds = 2 }, "Score",
+                "Rossi,Verdi,5|Bianchi,Neri,3", "Verdi,Rossi,4|Bianchi,Neri,2"));
+            // Tied on 4: Rossi & Verdi, entered in the two orders, beat Bianchi & Neri when they met
+            Assert.Equal(new[] { "Rossi A & Verdi A 1 4", "Bianchi A & Neri A 2 4" }, CircuitRows(cGenerator, "Scontri", new Circuit { bAtPairs = true, bHeadtoHeadMatches = true, iCircuitTotalRounds = 2, iCircuitValidRounds = 2 }, "Score",
+                "Verdi,Rossi,3,Bianchi,Neri|Bianchi,Neri,1,Verdi,Rossi", "Rossi,Verdi,1,Gialli,Blu|Gialli,Blu,0,Rossi,Verdi|Bianchi,Neri,3,Viola,Rosa|Viola,Rosa,0,Bianchi,Neri").Take(2));
+            // The first game entered, its scores still blank: all tied first
+            Assert.Equal(new[] { "Rossi A 1 0", "Verdi A 1 0" }, CircuitRows(cGenerator, "Avvio", new Circuit(), "Score", "Rossi,,|Verdi,,"));
+            // Tied on 4: Rossi & Verdi met Gialli & Blu (3) twice, counted once: 3 / 2; Bianchi & Neri met Viola & Rosa and Grigi & Bruni (2 each): 4 / 2
+            Assert.Equal(new[] { "Bianchi A & Neri A 1 " + Resources.Buchholz + "2", "Rossi A & Verdi A 2 " + Resources.Buchholz + (1.5).ToString() },
+                CircuitRows(cGenerator, "Buchholz", new Circuit { bAtPairs = true, bUseBuchholz = true, iCircuitTotalRounds = 2, iCircuitValidRounds = 2 }, "Notes",
+                    "Rossi,Verdi,3,Gialli,Blu|Gialli,Blu,1,Rossi,Verdi|Bianchi,Neri,2,Viola,Rosa|Viola,Rosa,2,Bianchi,Neri",
+                    "Rossi,Verdi,1,Gialli,Blu|Gialli,Blu,2,Rossi,Verdi|Bianchi,Neri,2,Grigi,Bruni|Grigi,Bruni,2,Bianchi,Neri").Take(2));
+        }
+
+        /// <summary>
+        /// Writes the circuit Bubo.sName.2024.xml with games of rows "LastName,LastName,score[,opponent's LastName,LastName]",
+        /// first names "A" (none with no last name), and returns the website file's rows: names, ranking and sAttribute.
+        /// </summary>
+        private static IEnumerable<string> CircuitRows(WebSiteRankingGenerator cGenerator, string sName, Circuit cCircuit, string sAttribute, params string[] asGames)
+        {
+            cCircuit.iYear = 2024;
+            foreach (string sGame in asGames)
+            {
+                CircuitGame cGame = new CircuitGame();
+                foreach (string[] asRow in sGame.Split('|').Select(s => (s + ",,").Split(',')))
+                {
+                    cGame.lCircuitGameScore.Add(new CircuitGameScore { sLastName1 = asRow[0], sName1 = "A", sLastName2 = asRow[1], sName2 = asRow[1] == "" ? "" : "A", sScore = asRow[2],
+                        sOpponentLastName1 = asRow[3], sOpponentName1 = asRow[3] == "" ? "" : "A", sOpponentLastName2 = asRow[4], sOpponentName2 = asRow[4] == "" ? "" : "A" });
+                }
+                cCircuit.lCircuitGames.Add(cGame);
+            }
+            string sFile = Path.Combine(ProgramFolder.Files, "Circuits", "Bubo." + sName + ".2024.xml");
+            ProgramFolder.Write(sFile, cCircuit);
+            Assert.True(cGenerator.Save(sFile));
+            return Players(cGenerator.GetFile(), "/Rankings/Player", sAttribute);
+        }
+
         private static IEnumerable<string> Players(string sFile, string sPath, string sScore)
         {
             XmlDocument xmlFile = new XmlDocument();
