@@ -67,10 +67,10 @@ namespace Galviren
 
                     // The slot is indexed by game, so there must be no more games than
                     // iCircuitTotalRounds. Null, empty or a single space counts as 0. Other text
-                    // is parsed with the current culture. If the same key appears twice in one
-                    // game, the last row wins.
-                    lPositions[i].dScore = string.IsNullOrEmpty(cCircuitGameScore.sScore) || cCircuitGameScore.sScore == " " ? 0 : System.Convert.ToDouble(cCircuitGameScore.sScore);
-                    lPositions[i].dSubScore = string.IsNullOrEmpty(cCircuitGameScore.sSubScore) || cCircuitGameScore.sSubScore == " " ? 0 : System.Convert.ToDouble(cCircuitGameScore.sSubScore);
+                    // is parsed with the current culture, and counts as 0 if it is no number. If
+                    // the same key appears twice in one game, the last row wins.
+                    lPositions[i].dScore = string.IsNullOrEmpty(cCircuitGameScore.sScore) || cCircuitGameScore.sScore == " " || !double.TryParse(cCircuitGameScore.sScore, out double dScore) ? 0 : dScore;
+                    lPositions[i].dSubScore = string.IsNullOrEmpty(cCircuitGameScore.sSubScore) || cCircuitGameScore.sSubScore == " " || !double.TryParse(cCircuitGameScore.sSubScore, out double dSubScore) ? 0 : dSubScore;
                     // Adding 100000 only shifts the sort key. For example, -250 becomes 99750.
                     lPositions[i].dPositiveSubScore = 100000 + lPositions[i].dSubScore; // gestion pour le tri
                     lPositions[i].iPlayed = 1;

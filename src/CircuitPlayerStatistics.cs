@@ -128,10 +128,10 @@ namespace Galviren
         }
         public void AddScore(CircuitData cdCircuit, string sScore)
         {
-            if (string.IsNullOrEmpty(sScore.Trim()))
+            if (string.IsNullOrEmpty(sScore.Trim()) || !double.TryParse(sScore, out double dScore))
                 return;
 
-            AddScore(cdCircuit, Convert.ToDouble(sScore));
+            AddScore(cdCircuit, dScore);
         }
         public void AddRanking(CircuitData cdCircuit, int iRanking, double dScore, int iYear)
         {

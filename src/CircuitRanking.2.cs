@@ -487,7 +487,7 @@ namespace Galviren
                             if (CheckPair(crpPlayers1.sLastName1, crpPlayers1.sName1, crpPlayers1.sLastName2, crpPlayers1.sName2,
                                 crpPlayers.sLastName1, crpPlayers.sName1, crpPlayers.sLastName2, crpPlayers.sName2))
                             {
-                                ddOpponents.Add(crpPlayers2, (string.IsNullOrEmpty(cgs.sScore) || cgs.sScore == " ") ? 0 : Convert.ToDouble(cgs.sScore));
+                                ddOpponents.Add(crpPlayers2, (string.IsNullOrEmpty(cgs.sScore) || cgs.sScore == " " || !double.TryParse(cgs.sScore, out double dOpponentScore)) ? 0 : dOpponentScore);
                             }
                         }
                     }
@@ -737,7 +737,7 @@ namespace Galviren
                         && CheckPair(cgs.sLastName1, cgs.sName1, cgs.sLastName2, cgs.sName2, ps1.sPair1LastName1, ps1.sPair1Name1, ps1.sPair1LastName2, ps1.sPair1Name2)
                         )
                     {
-                        dScore1 = (string.IsNullOrEmpty(cgs.sScore) || cgs.sScore == " ") ? 0 : Convert.ToDouble(cgs.sScore);
+                        dScore1 = (string.IsNullOrEmpty(cgs.sScore) || cgs.sScore == " " || !double.TryParse(cgs.sScore, out double dValue1)) ? 0 : dValue1;
                         
                         for (int k = 0; k < cg.lCircuitGameScore.Count; k++)
                         {
@@ -755,7 +755,7 @@ namespace Galviren
                                 && CheckPair(cgs2.sLastName1, cgs2.sName1, cgs2.sLastName2, cgs2.sName2, ps2.sPair1LastName1, ps2.sPair1Name1, ps2.sPair1LastName2, ps2.sPair1Name2)
                                 )
                             {
-                                dScore2 = (string.IsNullOrEmpty(cgs2.sScore) || cgs2.sScore == " ") ? 0 : Convert.ToDouble(cgs2.sScore);
+                                dScore2 = (string.IsNullOrEmpty(cgs2.sScore) || cgs2.sScore == " " || !double.TryParse(cgs2.sScore, out double dValue2)) ? 0 : dValue2;
                                 iRet += (dScore1 > dScore2 ? 1 : 0);
                                 bFind = true;
                             }

@@ -161,7 +161,7 @@ namespace Galviren
 
             // Encoding.Default is the machine's ANSI code page, and the XML declaration names that
             // encoding. Reading the file elsewhere depends on that declaration.
-            XmlTextWriter XmlWriter = new XmlTextWriter(msRankingFilename, System.Text.Encoding.Default);
+            using XmlTextWriter XmlWriter = new XmlTextWriter(msRankingFilename, System.Text.Encoding.Default);
             XmlWriter.Formatting = Formatting.Indented;
             XmlWriter.Indentation = 4;
             XmlWriter.WriteStartDocument();
@@ -270,7 +270,7 @@ namespace Galviren
                     sDescription = string.Format(Resources.PlayedMatches, iTotalPlayedGames, iTotalGames);
             }
 
-            XmlTextWriter XmlWriter = new XmlTextWriter(msRankingFilename, System.Text.Encoding.Default);
+            using XmlTextWriter XmlWriter = new XmlTextWriter(msRankingFilename, System.Text.Encoding.Default);
             XmlWriter.Formatting = Formatting.Indented;
             XmlWriter.Indentation = 4;
             XmlWriter.WriteStartDocument();

@@ -215,6 +215,8 @@ namespace Galviren.Tests
                 "Verdi,Rossi,3,Bianchi,Neri|Bianchi,Neri,1,Verdi,Rossi", "Rossi,Verdi,1,Gialli,Blu|Gialli,Blu,0,Rossi,Verdi|Bianchi,Neri,3,Viola,Rosa|Viola,Rosa,0,Bianchi,Neri").Take(2));
             // The first game entered, its scores still blank: all tied first
             Assert.Equal(new[] { "Rossi A 1 0", "Verdi A 1 0" }, CircuitRows(cGenerator, "Avvio", new Circuit(), "Score", "Rossi,,|Verdi,,"));
+            // A score that is no number counts as 0, as a blank one does
+            Assert.Equal(new[] { "Verdi A 1 2", "Rossi A 2 0" }, CircuitRows(cGenerator, "Testo", new Circuit(), "Score", "Rossi,,x|Verdi,,2"));
             // Tied on 4: Rossi & Verdi met Gialli & Blu (3) twice, counted once: 3 / 2; Bianchi & Neri met Viola & Rosa and Grigi & Bruni (2 each): 4 / 2
             Assert.Equal(new[] { "Bianchi A & Neri A 1 " + Resources.Buchholz + "2", "Rossi A & Verdi A 2 " + Resources.Buchholz + (1.5).ToString() },
                 CircuitRows(cGenerator, "Buchholz", new Circuit { bAtPairs = true, bUseBuchholz = true, iCircuitTotalRounds = 2, iCircuitValidRounds = 2 }, "Notes",
