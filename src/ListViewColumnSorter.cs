@@ -78,27 +78,27 @@ namespace Galviren
             // result is the one belonging to the last key compared.
             if ((iCompareResult == 0) && (ColumnToSort2 > 0))
             {
-                iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort2].Text, listviewY.SubItems[ColumnToSort2].Text, true);
+                iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort2].Text, listviewY.SubItems[ColumnToSort2].Text, ((OrderOfSort2 == SortOrder.Ascending) ? true : false));
 
                 if ((iCompareResult == 0) && (ColumnToSort3 > 0))
                 {
-                    iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort3].Text, listviewY.SubItems[ColumnToSort3].Text, true);
+                    iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort3].Text, listviewY.SubItems[ColumnToSort3].Text, ((OrderOfSort3 == SortOrder.Ascending) ? true : false));
 
                     if ((iCompareResult == 0) && (ColumnToSort4 > 0))
                     {
-                        iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort4].Text, listviewY.SubItems[ColumnToSort4].Text, true);
+                        iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort4].Text, listviewY.SubItems[ColumnToSort4].Text, ((OrderOfSort4 == SortOrder.Ascending) ? true : false));
 
                         if ((iCompareResult == 0) && (ColumnToSort5 > 0))
                         {
-                            iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort5].Text, listviewY.SubItems[ColumnToSort5].Text, true);
+                            iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort5].Text, listviewY.SubItems[ColumnToSort5].Text, ((OrderOfSort5 == SortOrder.Ascending) ? true : false));
 
                             if ((iCompareResult == 0) && (ColumnToSort6 > 0))
                             {
-                                iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort6].Text, listviewY.SubItems[ColumnToSort6].Text, true);
+                                iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort6].Text, listviewY.SubItems[ColumnToSort6].Text, ((OrderOfSort6 == SortOrder.Ascending) ? true : false));
 
                                 if ((iCompareResult == 0) && (ColumnToSort7 > 0))
                                 {
-                                    iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort7].Text, listviewY.SubItems[ColumnToSort7].Text, true);
+                                    iCompareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort7].Text, listviewY.SubItems[ColumnToSort7].Text, ((OrderOfSort7 == SortOrder.Ascending) ? true : false));
 
                                     if (OrderOfSort7 == SortOrder.Ascending)
                                         return iCompareResult;

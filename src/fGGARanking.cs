@@ -783,7 +783,7 @@ namespace Galviren
                         {
                             // Qualifier rows are coloured only when more than one player
                             // qualifies.
-                            if (iPlayoffPlayers > 1)
+                            if (GetPlayoff() > 1)
                             {
                                 lv.Items[i].SubItems[j].BackColor = Color.FromArgb(243, 156, 18);
                             }
@@ -953,7 +953,7 @@ namespace Galviren
             {
                 // A placing still to be assigned gets the highest points any assigned placing in
                 // the same game earns, or 0 if none is assigned yet.
-                return CalculatePointsToAssign(lGGAGameRanking, rtType, sRanking);
+                return CalculatePointsToAssign(lGGAGameRanking, rtType, sRanking, bPlayoff);
             }
 
             int iIndex = 0;
@@ -977,7 +977,7 @@ namespace Galviren
             return iIndex > 0 ? dPoints / iIndex : 0.0d;
         }
 
-        private double CalculatePointsToAssign(List<GGAGameRanking> lGGAGameRanking, RankingType rtType, string sRanking)
+        private double CalculatePointsToAssign(List<GGAGameRanking> lGGAGameRanking, RankingType rtType, string sRanking, bool bPlayoff)
         {
             double dPointsMax = 0.0f;
             double dPoints = 0.0f;
@@ -988,7 +988,7 @@ namespace Galviren
                 {
                     // Every ranking other than ToAssign must be numeric text, or Convert.ToInt16
                     // throws.
-                    dPoints = GetPoints(rtType, Convert.ToInt16(cGameRanking.sRanking));
+                    dPoints = GetPoints(rtType, Convert.ToInt16(cGameRanking.sRanking), bPlayoff);
                     if (dPoints > dPointsMax)
                     {
                         dPointsMax = dPoints;

@@ -386,7 +386,7 @@ namespace Galviren
             {
                if (mcSettings.bMailHTML == true)
                {
-                  rtbMessage.Text += String.Format("{0,2}) {1,-40} {2,7} {3,-30}", lScores[i].iRanking, lScores[i].sLastName + " " + lScores[i].sName, lScores[i].dTotalScore, sNote);
+                  rtbMessage.Text += String.Format("{0,2}) {1,-40} {2,7} {3,-0}", lScores[i].iRanking, lScores[i].sLastName + " " + lScores[i].sName, lScores[i].dTotalScore, sNote);
                }
                else
                {

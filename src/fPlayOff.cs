@@ -106,6 +106,7 @@ namespace Galviren
 
 
                 ListViewItem lviItem = lvPlayoffGames.Items.Add(cGame.sName);
+                lviItem.Tag = cGame.sBranch;
                 // A game whose branch matches none of the four stays in the first group, which
                 // AddGame then puts under the hearts node.
                 lviItem.Group = lvPlayoffGames.Groups[0];
@@ -213,7 +214,7 @@ namespace Galviren
             else
             {
                 TreeNode tnPlayoffGame = mtnNode.Nodes.Add(lviGame.SubItems[0].Text);
-                tnPlayoffGame.ImageIndex = tnPlayoffGame.SelectedImageIndex = 10;
+                tnPlayoffGame.ImageIndex = tnPlayoffGame.SelectedImageIndex = mtnNode.ImageIndex + 9;
                 // The semifinal flag is kept only as the node colour. SavePlayoff reads it back as
                 // ForeColor == Color.Red.
                 tnPlayoffGame.ForeColor = bSemifinal ? Color.Red : SystemColors.WindowText;
@@ -258,8 +259,9 @@ namespace Galviren
             else
             {
                 lviItem.Group = lvPlayoffGames.Groups[0];
+                lviItem.ImageIndex = tnPlayoffGame.ImageIndex;
             }
-            tvPlayoff.Nodes.Remove(tnPlayoffGame);
+            tnPlayoffGame.Remove();
         }
 
         private void lvPlayoffGames_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -317,12 +319,12 @@ namespace Galviren
             {
                 foreach (ListViewItem lviItem in lvPlayoffGames.Items)
                 {
-                    if (cPlayoffGame.sName == lviItem.SubItems[0].Text)
+                    if (cPlayoffGame.sName == lviItem.SubItems[0].Text && cPlayoffGame.sBranch == (string)lviItem.Tag)
                     {
                         // AddGame removes the item from lvPlayoffGames.Items, so the break is
                         // needed to stop the foreach before it goes on over the changed
-                        // collection. Names are matched without the branch, so in the GGA view the
-                        // first item with that name is taken.
+                        // collection. Names are matched with the branch, so in the GGA view a game
+                        // of the same name in another branch is not taken.
                         AddGame(lviItem, cPlayoffGame.bPlayoffSemifinalOnly);
                         break;
                     }

@@ -224,8 +224,14 @@ namespace Galviren.Tests
         [Fact]
         public void PlayoffRankingMailIsOfferedOnlyForTypesWithAPlayoffFile()
         {
-            WriteSeasonAndSettings(25, false);
-            ProgramFolder.Write(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts), new Playoff { iYear = 2024 });
+            WriteSeasonAndSettings(25, true);
+            GGA cGGA = ProgramFolder.Read<GGA>(fMain.GetGGAFilename(ProgramFolder.GGA, 2024));
+            cGGA.iKingOfHeartsPlayoffPlayers = 2;
+            cGGA.lBranchesPlayoffScores = cGGA.lGGAScores;
+            ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), cGGA);
+            Playoff cPlayoff = new Playoff { iYear = 2024 };
+            cPlayoff.lPlayoffGames.Add(cGGA.lGGAGames[0]);
+            ProgramFolder.Write(fMain.GetPlayoffFilename(ProgramFolder.GGA, 2024, RankingType.KingOfHearts), cPlayoff);
             using (fMain f = new fMain())
             {
                 f.Show();
@@ -234,14 +240,17 @@ namespace Galviren.Tests
                 Assert.Equal(new[] { "tsmiMailPlayoffKingOfHearts" },
                     tsmiMail.DropDownItems.Cast<ToolStripItem>().Where(t => t.Name.StartsWith("tsmiMailPlayoff") && t.Available).Select(t => t.Name));
                 tsmiMail.HideDropDown();
-                string sSubject = null;
+                string sSubject = null, sText = null;
                 ProgramFolder.Answer<fMail>(m =>
                 {
                     sSubject = ProgramFolder.Find<TextBox>(m, "tbSubject").Text;
+                    sText = ProgramFolder.Find<RichTextBox>(m, "rtbMessage").Text;
                     ProgramFolder.Find<Button>(m, "bCancel").PerformClick();
                 });
                 ClickMailMenu(f, "tsmiMailPlayoffKingOfHearts");
                 Assert.Equal(Resources.RankingPlayoffOf + " " + Resources.KingOfHearts + " 2023-2024", sSubject);
+                // In HTML mail each row starts at the start of its line.
+                Assert.Equal(new[] { "Rossi", "Bianchi", "Verdi" }, sText.Split('\n').Where(s => s.Contains(") ")).Select(s => Regex.Match(s, @"^ \d\) (\w+) ").Groups[1].Value));
             }
             ProgramFolder.AssertAllAnswered();
         }

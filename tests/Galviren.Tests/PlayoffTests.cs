@@ -114,6 +114,20 @@ namespace Galviren.Tests
             Assert.Equal(6, cRanking.GetScores("C", "X").Item1);
         }
 
+        [Fact]
+        public void APlacingToAssignInThePlayoffRankingShowsThePointsOfThePlayoffTable()
+        {
+            Playoff cPlayoff = Withdrawn();
+            cPlayoff.lPlayoffGames.Add(Game("Finale", false, "A", "1", "B", Resources.ToAssign));
+
+            using (fGGARanking f = new fGGARanking(new ImageList(), new Settings { bGGAShowScore = true }, new Players(), Season(), cPlayoff, RankingType.KingOfHearts, 800, 600, true))
+            {
+                // The best placing's points in the playoff table (7), not in the season's (10).
+                ListViewItem lviB = ProgramFolder.Find<ListView>(f, "lvStatusPlayoff").Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "B");
+                Assert.Equal("7", lviB.SubItems[4].Text.Trim());
+            }
+        }
+
         /// <summary>
         /// Calls a non-public instance method, as the framework does for a control's event.
         /// </summary>
@@ -147,7 +161,7 @@ namespace Galviren.Tests
             ProgramFolder.Reset();
             ProgramFolder.Write(fMain.GetGGAFilename(ProgramFolder.GGA, 2024), Season());
             Games cGames = new Games();
-            cGames.lGames.AddRange(new[] { "Catan", "Risiko" }.Select(s => new Game { sName = s, sBranch = Resources.KoH }));
+            cGames.lGames.AddRange(new[] { "Catan", "Risiko", "Dixit" }.Select(s => new Game { sName = s, sBranch = Resources.KoH }));
             cGames.lGames.Add(new Game { sName = "Scacchi", sBranch = Resources.KoS });
             ProgramFolder.Write(Path.Combine(ProgramFolder.Files, "Games.xml"), cGames);
 
@@ -160,13 +174,17 @@ namespace Galviren.Tests
                 ProgramFolder.Answer<fPlayoff>(fp =>
                 {
                     ListView lv = ProgramFolder.Find<ListView>(fp, "lvPlayoffGames");
-                    Assert.Equal(new[] { "Catan", "Risiko" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
-                    foreach (string sGame in new[] { "Catan", "Risiko" })
+                    Assert.Equal(new[] { "Catan", "Risiko", "Dixit" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
+                    foreach (string sGame in new[] { "Catan", "Risiko", "Dixit" })
                     {
                         lv.Items.Cast<ListViewItem>().First(i => i.Text == sGame).Selected = true;
                         Raise(fp, "lvPlayoffGames_MouseDoubleClick", lv, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                     }
                     TreeView tv = ProgramFolder.Find<TreeView>(fp, "tvPlayoff");
+                    // A game moved back from the tree to the list leaves the playoff.
+                    tv.SelectedNode = tv.Nodes[0].Nodes[2];
+                    Raise(fp, "tvPlayoff_MouseDoubleClick", tv, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                    Assert.Equal(new[] { "Dixit" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
                     tv.SelectedNode = tv.Nodes[0].Nodes[0];
                     ((ContextMenuStrip)tv.ContextMenuStrip).Items["tsmiSemifinal"].PerformClick();
                     ProgramFolder.Find<Button>(fp, "bOk").PerformClick();
