@@ -34,8 +34,9 @@ namespace Galviren
                     {
                         sKey = cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1 + " " + cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2;
                         // The same pair entered in the other order adds to the list already built.
-                        if (mhPlayers.Contains(cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2 + " " + cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1))
-                            sKey = cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2 + " " + cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1;
+                        string sMirroredKey = cCircuitGameScore.sLastName2 + " " + cCircuitGameScore.sName2 + " " + cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1;
+                        if (mhPlayers.Contains(sMirroredKey))
+                            sKey = sMirroredKey;
                     }
                     else
                         sKey = cCircuitGameScore.sLastName1 + " " + cCircuitGameScore.sName1;
