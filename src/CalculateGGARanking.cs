@@ -584,11 +584,11 @@ namespace Galviren
         /// Silently ignores players with no list. The tables are filled only for the ranking type
         /// being computed.
         /// </summary>
-        private void AddList(Hashtable htHahtable, string sPlayer, string sValue, int iGame)
+        private void AddList(Hashtable htRanking, string sPlayer, string sValue, int iGame)
         {
-            if (htHahtable.Contains(sPlayer))
+            if (htRanking.Contains(sPlayer))
             {
-                ((List<string>)htHahtable[sPlayer])[iGame] = sValue;
+                ((List<string>)htRanking[sPlayer])[iGame] = sValue;
             }
         }
 
@@ -635,7 +635,7 @@ namespace Galviren
             }
             else
             {
-                foreach (GGAScore cScore in GetGGASCore(rtType))
+                foreach (GGAScore cScore in GetGGAScore(rtType))
                 {
                     if (cScore.iRanking == iRank)
                     {
@@ -650,7 +650,7 @@ namespace Galviren
         /// <summary>
         /// Uses the shared GGA points unless each branch has its own points table.
         /// </summary>
-        private List<GGAScore> GetGGASCore(RankingType rtType)
+        private List<GGAScore> GetGGAScore(RankingType rtType)
         {
             //Ritorno i punteggi normali se non c'è nessuna classifica separata, oppure i punteggi separati del ramo.
             if (!mcGGA.bDifferentBranchesScores)

@@ -411,13 +411,13 @@ namespace Galviren
             double dBuchholz = 0;
             foreach (KeyValuePair<CircuitRankingPlayer, double> pair2 in ddMatrix[crpPlayer1])
             {
-                dBuchholz += GetOpponetScore(pair2.Key);
+                dBuchholz += GetOpponentScore(pair2.Key);
             }
 
             return dBuchholz / 2;
         }
 
-        private double GetOpponetScore(CircuitRankingPlayer crpOpponent)
+        private double GetOpponentScore(CircuitRankingPlayer crpOpponent)
         {
             for (int i = 0; i < mlRankingPlayers.Count; i++)
             {

@@ -335,17 +335,17 @@ namespace Galviren
             lModifiedPlayers = new List<ModifiedPlayer>();
         }
 
-        public bool Update(GGA cGGa)
+        public bool Update(GGA cGGA)
         {
             // Passing null for the circuit still makes UpdateCircuit enumerate and rewrite every
             // circuit file; the null only means no loaded circuit is matched for the returned
             // flag.
-            return Update(cGGa, null);
+            return Update(cGGA, null);
         }
 
-        public bool Update(Circuit cCicrcuit)
+        public bool Update(Circuit cCircuit)
         {
-            return Update(null, cCicrcuit);
+            return Update(null, cCircuit);
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace Galviren
         /// cost no file scan. The result is true when a file scanned for a renamed player held the
         /// passed season (same year) or the passed circuit (compared by reference).
         /// </summary>
-        public bool Update(GGA cGGa, Circuit cCicrcuit)
+        public bool Update(GGA cGGA, Circuit cCircuit)
         {
             bool bUpdateFormulas = false;
 
@@ -363,12 +363,12 @@ namespace Galviren
                 // either one triggers a rewrite of every saved file.
                 if ((mpPlayer.sLastName != mpPlayer.sOldLastName) || (mpPlayer.sName != mpPlayer.sOldName))
                 {
-                    if (UpdateGGA(mpPlayer, cGGa))
+                    if (UpdateGGA(mpPlayer, cGGA))
                     {
                         bUpdateFormulas = true;
                     }
 
-                    if (UpdateCircuit(mpPlayer, cCicrcuit))
+                    if (UpdateCircuit(mpPlayer, cCircuit))
                     {
                         bUpdateFormulas = true;
                     }
@@ -382,7 +382,7 @@ namespace Galviren
         /// Scans every file named Galviren*.xml in the GGA folder; files whose name starts with
         /// Galviren.Playoff are read as Playoff, and all others are read as GGA.
         /// </summary>
-        private bool UpdateGGA(ModifiedPlayer mpPlayer, GGA cGGa)
+        private bool UpdateGGA(ModifiedPlayer mpPlayer, GGA cCurrentGGA)
         {
             bool bUpdateFormulas = false;
 
@@ -439,13 +439,13 @@ namespace Galviren
 
                     bool bUpdate = false;
 
-                    if (cGGa != null)
+                    if (cCurrentGGA != null)
                     {
                         // The file of the season passed in (same year) is renamed and written
                         // through that season, so the caller's object follows the rename.
-                        if (cGGa.iYear == cGGA.iYear)
+                        if (cCurrentGGA.iYear == cGGA.iYear)
                         {
-                            cGGA = cGGa;
+                            cGGA = cCurrentGGA;
                             bUpdateFormulas = true;
                         }
                     }
@@ -573,7 +573,7 @@ namespace Galviren
         /// every score is checked, because one player can fill several of the four name slots
         /// across a game's scores.
         /// </summary>
-        private bool UpdateCircuit(ModifiedPlayer mpPlayer, Circuit cCircuit)
+        private bool UpdateCircuit(ModifiedPlayer mpPlayer, Circuit cCurrentCircuit)
         {
             bool bUpdateFormulas = false;
 
@@ -582,16 +582,16 @@ namespace Galviren
 
             foreach (string sCFile in asCFiles)
             {
-                Circuit cCircutit = LoadCircuit(sCFile);
-                if (cCircutit == null)
+                Circuit cCircuit = LoadCircuit(sCFile);
+                if (cCircuit == null)
                 {
                     continue;
                 }
                 
-                if (cCircuit != null)
+                if (cCurrentCircuit != null)
                 {
                     // This is a reference comparison against a freshly loaded object.
-                    if (cCircuit == cCircutit)
+                    if (cCurrentCircuit == cCircuit)
                     {
                         bUpdateFormulas = true;
                     }
@@ -599,9 +599,9 @@ namespace Galviren
 
                 bool bUpdate = false;
 
-                foreach (var cCircutitGame in cCircutit.lCircuitGames)
+                foreach (var cCircuitGame in cCircuit.lCircuitGames)
                 {
-                    foreach(CircuitGameScore cGameScore in cCircutitGame.lCircuitGameScore)
+                    foreach(CircuitGameScore cGameScore in cCircuitGame.lCircuitGameScore)
                     {
                         if ((cGameScore.sLastName1 == mpPlayer.sOldLastName) && (cGameScore.sName1 == mpPlayer.sOldName))
                         {
@@ -636,7 +636,7 @@ namespace Galviren
 
                 if (bUpdate)
                 {
-                    SaveCircuit(sCFile, cCircutit);
+                    SaveCircuit(sCFile, cCircuit);
                 }
             }
 

@@ -1032,7 +1032,7 @@ namespace Galviren
             }
             else
             {
-                foreach (var score in GetGGASCore(rtType))
+                foreach (var score in GetGGAScore(rtType))
                 {
                     if (score.iRanking == iPoints)
                     {
@@ -1045,7 +1045,7 @@ namespace Galviren
             return 0.0d;
         }
 
-        private List<GGAScore> GetGGASCore(RankingType rtType)
+        private List<GGAScore> GetGGAScore(RankingType rtType)
         {
             // With a single score table, every branch uses the GGA table.
             if (mcGGA.bDifferentBranchesScores == false)

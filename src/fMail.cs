@@ -26,8 +26,8 @@ namespace Galviren
       /// </summary>
       private bool              mLock;
       private string            msTelegramUrl = System.Configuration.ConfigurationManager.AppSettings["TelegramUrl"] ?? "https://api.telegram.org/bot{0}/sendMessage?chat_id={1}&text={2}";
-      private string            msTelgramApiToken = "YOUR_TELEGRAM_BOT_TOKEN";
-      private string            msTelegramChanel = "@ExampleChannel";
+      private string            msTelegramApiToken = "YOUR_TELEGRAM_BOT_TOKEN";
+      private string            msTelegramChannel = "@ExampleChannel";
       private ArrayList         malAttachment = new ArrayList();
       private RankingType       mrtRankingType = RankingType.GGA;
       private string            msTitle = string.Empty;
@@ -605,7 +605,7 @@ namespace Galviren
 
          // The message goes into the query string, so it is escaped and sent as plain text without
          // formatting.
-         string sTelegramUrl = string.Format(msTelegramUrl, msTelgramApiToken, msTelegramChanel, Uri.EscapeDataString(rtbMessage.Text));
+         string sTelegramUrl = string.Format(msTelegramUrl, msTelegramApiToken, msTelegramChannel, Uri.EscapeDataString(rtbMessage.Text));
 
          #region Fix SSL/TLS Secure Channel
 

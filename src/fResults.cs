@@ -111,12 +111,12 @@ namespace Galviren
             bPlayers.Visible = mbIsAdmin && mcGGA.sStatus != Properties.Resources.StatusEnded;
 
             // form's title
-            string sGiveninMAYear = (mcGGA.iYear - 1).ToString("0000");
+            string sStartYear = (mcGGA.iYear - 1).ToString("0000");
             // With no start year, the title shows the previous year and iYear, each padded to four
             // digits. A start year other than zero replaces the first part.
             if (mcGGA.iStartYear != 0)
-                sGiveninMAYear = mcGGA.iStartYear.ToString("0000");
-            string sGGAYear = sGiveninMAYear + "-" + mcGGA.iYear.ToString("0000");
+                sStartYear = mcGGA.iStartYear.ToString("0000");
+            string sGGAYear = sStartYear + "-" + mcGGA.iYear.ToString("0000");
             this.Text = Properties.Resources.Results + " " + Properties.Resources.GGA + " " + sGGAYear + " (" + sBranch + "): " + sGame;
         }
 
@@ -186,10 +186,10 @@ namespace Galviren
             bPlayers.Visible = mbIsAdmin && mcGGA.sStatus != Properties.Resources.StatusEnded;
 
             // form's title
-            string sGiveninMAYear = (mcPlayoff.iYear - 1).ToString("0000");
+            string sStartYear = (mcPlayoff.iYear - 1).ToString("0000");
             if (mcPlayoff.iStartYear != 0)
-                sGiveninMAYear = mcPlayoff.iStartYear.ToString("0000");
-            string sPlayoffYear = sGiveninMAYear + "-" + mcPlayoff.iYear.ToString("0000");
+                sStartYear = mcPlayoff.iStartYear.ToString("0000");
+            string sPlayoffYear = sStartYear + "-" + mcPlayoff.iYear.ToString("0000");
             this.Text = Properties.Resources.Results + " " + sLevel + " " + Properties.Resources.ToPlayoff + " "
                 + GetType(rtRankingType) + " " + sPlayoffYear + ": " + sGame;
         }
