@@ -85,8 +85,8 @@ namespace Galviren
             double dPlayerSubScore = 0;
             List<double> ldDiscardedScores = new List<double>();
             int iNbParticipation = 0;
-            string sLastName1 = string.Empty;
-            string sLastName2 = string.Empty;
+            string sPlayer1 = string.Empty;
+            string sPlayer2 = string.Empty;
             CircuitRanking cCircuitRanking = new CircuitRanking(mcCircuit);
             CircuitRankingPlayer cCircuitRankingPlayer = null;
             Hashtable hPlayersDone = new Hashtable();
@@ -150,15 +150,15 @@ namespace Galviren
                     cCircuitRankingPlayer = new CircuitRankingPlayer();
                     if (mcCircuit.bAtPairs)
                     {
-                        sLastName1 = cPlayer1.sLastName + " " + cPlayer1.sName;
-                        sLastName2 = cPlayer2.sLastName + " " + cPlayer2.sName;
+                        sPlayer1 = cPlayer1.sLastName + " " + cPlayer1.sName;
+                        sPlayer2 = cPlayer2.sLastName + " " + cPlayer2.sName;
 
                         // pour ordonner les noms d'une même paire pour ignorer l'ordre 
                         // si les noms sont identiques mais pas toujours dans le même ordre
-                        if (string.Compare(sLastName1, sLastName2) > 0)
+                        if (string.Compare(sPlayer1, sPlayer2) > 0)
                         {
-                            cCircuitRankingPlayer.sPlayer1 = sLastName2;
-                            cCircuitRankingPlayer.sPlayer2 = sLastName1;
+                            cCircuitRankingPlayer.sPlayer1 = sPlayer2;
+                            cCircuitRankingPlayer.sPlayer2 = sPlayer1;
                             cCircuitRankingPlayer.sLastName1 = cPlayer2.sLastName;
                             cCircuitRankingPlayer.sName1 = cPlayer2.sName;
                             cCircuitRankingPlayer.sLastName2 = cPlayer1.sLastName;
@@ -166,8 +166,8 @@ namespace Galviren
                         }
                         else
                         {
-                            cCircuitRankingPlayer.sPlayer1 = sLastName1;
-                            cCircuitRankingPlayer.sPlayer2 = sLastName2;
+                            cCircuitRankingPlayer.sPlayer1 = sPlayer1;
+                            cCircuitRankingPlayer.sPlayer2 = sPlayer2;
                             cCircuitRankingPlayer.sLastName1 = cPlayer1.sLastName;
                             cCircuitRankingPlayer.sName1 = cPlayer1.sName;
                             cCircuitRankingPlayer.sLastName2 = cPlayer2.sLastName;
@@ -184,7 +184,7 @@ namespace Galviren
 
                         // This key uses the unsorted order so that it matches the mirrored lookup
                         // above.
-                        hPlayersDone.Add(sLastName1 + " " + sLastName2, string.Empty);
+                        hPlayersDone.Add(sPlayer1 + " " + sPlayer2, string.Empty);
                     }
                     else
                     {

@@ -772,13 +772,13 @@ namespace Galviren
         {
             int iTime = 0;
             int iRanking = Convert.ToUInt16(s.Substring(0, 2));
-            string sPlayer = s.Substring(2);
+            string sGame = s.Substring(2);
             int iValue = 0;
-            IDictionaryEnumerator itListEnumeratorWomenBonus1 = ht.GetEnumerator();
-            while (itListEnumeratorWomenBonus1.MoveNext())
+            IDictionaryEnumerator itListEnumeratorWomenBonus = ht.GetEnumerator();
+            while (itListEnumeratorWomenBonus.MoveNext())
             {
-                iValue = Convert.ToUInt16(itListEnumeratorWomenBonus1.Value.ToString().Substring(0, 2));
-                if (itListEnumeratorWomenBonus1.Value.ToString().Substring(2) == sPlayer && iValue == iRanking)
+                iValue = Convert.ToUInt16(itListEnumeratorWomenBonus.Value.ToString().Substring(0, 2));
+                if (itListEnumeratorWomenBonus.Value.ToString().Substring(2) == sGame && iValue == iRanking)
                 {
                     iTime++;
                 }

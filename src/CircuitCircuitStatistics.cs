@@ -82,23 +82,23 @@ namespace Galviren
             if (!mhWinners.Contains(ps.Pair1(false)))
                 mhWinners.Add(ps.Pair1(false), 0);
             // Convert.ToInt16 limits a stored count to 32767.
-            int ii = Convert.ToInt16(mhWinners[ps.Pair1(false)]);
-            mhWinners[ps.Pair1(false)] = ii += 1;
+            int iWins = Convert.ToInt16(mhWinners[ps.Pair1(false)]);
+            mhWinners[ps.Pair1(false)] = iWins += 1;
         }
         /// <summary>
         /// Returns 0 when no winner is recorded.
         /// </summary>
         public int GetMaxWins()
         {
-            int ii = 0;
+            int iWins = 0;
             int iMax = 0;
 
             IDictionaryEnumerator ide = mhWinners.GetEnumerator();
             while (ide.MoveNext())
             {
-                ii = Convert.ToInt16(ide.Value);
-                if (ii > iMax)
-                    iMax = ii;
+                iWins = Convert.ToInt16(ide.Value);
+                if (iWins > iMax)
+                    iMax = iWins;
             }
             return iMax;
         }
@@ -107,24 +107,24 @@ namespace Galviren
             return mhWinners.Count;
         }
         /// <summary>
-        /// Keys in a Hashtable are already unique, so hh only repeats that guarantee. The list
+        /// Keys in a Hashtable are already unique, so hAdded only repeats that guarantee. The list
         /// order follows hash order.
         /// </summary>
         public List<string> GetMaxWinsPlayers(int iMaxWins)
         {
-            Hashtable hh = new Hashtable();
-            List<string> ll = new List<string>();
+            Hashtable hAdded = new Hashtable();
+            List<string> lsPlayers = new List<string>();
 
             IDictionaryEnumerator ide = mhWinners.GetEnumerator();
             while (ide.MoveNext())
             {
-                if ((Convert.ToInt16(ide.Value) == iMaxWins) && (!hh.Contains(ide.Key.ToString())))
+                if ((Convert.ToInt16(ide.Value) == iMaxWins) && (!hAdded.Contains(ide.Key.ToString())))
                 {
-                    ll.Add(ide.Key.ToString());
-                    hh.Add(ide.Key.ToString(), string.Empty);
+                    lsPlayers.Add(ide.Key.ToString());
+                    hAdded.Add(ide.Key.ToString(), string.Empty);
                 }
             }
-            return ll;
+            return lsPlayers;
         }
         /// <summary>
         /// Also calls Pair, which returns null for an all-empty pair, so that case throws after the
@@ -132,12 +132,12 @@ namespace Galviren
         /// </summary>
         public void AddYear(Pairs pPair, int iYear)
         {
-            int ii = 0;
+            int iPresences = 0;
             if (mhPresences.Contains(iYear))
-                ii = Convert.ToInt16(mhPresences[iYear]);
+                iPresences = Convert.ToInt16(mhPresences[iYear]);
             else
-                mhPresences.Add(iYear, ii);
-            mhPresences[iYear] = ii += 1;
+                mhPresences.Add(iYear, iPresences);
+            mhPresences[iYear] = iPresences += 1;
 
             if (iYear < iFirstTime)
                 iFirstTime = iYear;

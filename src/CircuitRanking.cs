@@ -209,7 +209,7 @@ namespace Galviren
             double dLastBuchholz = 0;
             double dLastOpponentsScore = 0;
             int iLastHeadToHead = 0;
-            double dSubScore = 0;
+            double dLastSubScore = 0;
             string sLastPlayer1LastName1 = string.Empty;
             string sLastPlayer1Name1 = string.Empty;
             string sLastPlayer1LastName2 = string.Empty;
@@ -240,7 +240,7 @@ namespace Galviren
                         {
                             if (mcCircuit.bAlsoSubScores)
                             {
-                                if (mlRankingPlayers[i].dSubScore == dSubScore)
+                                if (mlRankingPlayers[i].dSubScore == dLastSubScore)
                                 {
                                     mlRankingPlayers[i].iRanking = iLastRanking;
                                 }
@@ -257,7 +257,7 @@ namespace Galviren
                         {
                             if (mcCircuit.bAlsoSubScores)
                             {
-                                if (mlRankingPlayers[i].dSubScore == dSubScore)
+                                if (mlRankingPlayers[i].dSubScore == dLastSubScore)
                                 {
                                     mlRankingPlayers[i].iRanking = iLastRanking;
                                 }
@@ -274,7 +274,7 @@ namespace Galviren
                         {
                             if (mcCircuit.bAlsoSubScores)
                             {
-                                if (mlRankingPlayers[i].dSubScore == dSubScore)
+                                if (mlRankingPlayers[i].dSubScore == dLastSubScore)
                                 {
                                     mlRankingPlayers[i].iRanking = iLastRanking;
                                 }
@@ -287,7 +287,7 @@ namespace Galviren
                     }
                     else if (mcCircuit.bAlsoSubScores)
                     {
-                        if (mlRankingPlayers[i].dSubScore == dSubScore)
+                        if (mlRankingPlayers[i].dSubScore == dLastSubScore)
                         {
                             mlRankingPlayers[i].iRanking = iLastRanking;
                         }
@@ -301,7 +301,7 @@ namespace Galviren
                 // State of the previous entry, used to detect a tie on the next pass.
                 iLastRanking = mlRankingPlayers[i].iRanking;
                 dLastScore = mlRankingPlayers[i].dScore;
-                dSubScore = mlRankingPlayers[i].dSubScore;
+                dLastSubScore = mlRankingPlayers[i].dSubScore;
                 sLastPlayer1LastName1 = mlRankingPlayers[i].sLastName1;
                 sLastPlayer1Name1 = mlRankingPlayers[i].sName1;
                 sLastPlayer1LastName2 = mlRankingPlayers[i].sLastName2;

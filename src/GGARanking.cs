@@ -87,7 +87,7 @@ namespace Galviren
       int   iPreviousFirst = 0, 
             iPreviousSecond = 0, 
             iPreviousThird = 0,
-            iPreviousWithdrawal = 0;
+            iPreviousPlayoffRanking = 0;
 
       // Ascending comparison followed by Reverse gives highest score first; names are compared in
       // swapped order so after reversing ties end up alphabetical.
@@ -175,7 +175,7 @@ namespace Galviren
         //I primi iPlayoff giocatori otterrano un posto al playoff.
         //Se dall'ingiocatore prim del iPlayoff in poi ottengono lo stesso punteggio allora giocano anche loro.
         //Tutti gli ex aequo del giocatore iPlayoff hanno diritto a giocare
-        if (iCount < iPlayoff || this.mlRankingPlayers[iCount].iRanking == iPreviousWithdrawal)
+        if (iCount < iPlayoff || this.mlRankingPlayers[iCount].iRanking == iPreviousPlayoffRanking)
         {
           if (!bPlayoff && IsWithdrawal(this.mlRankingPlayers[iCount], liWithdrawal))
           {
@@ -187,7 +187,7 @@ namespace Galviren
           }
           else
           {
-            iPreviousWithdrawal = this.mlRankingPlayers[iCount].iRanking;
+            iPreviousPlayoffRanking = this.mlRankingPlayers[iCount].iRanking;
             this.mlRankingPlayers[iCount].sNotes = Resources.ToPlayoff + this.mlRankingPlayers[iCount].sNotes;
 
             if (this.mlRankingPlayers[iCount].bMale || this.bAbsoluteRanking)
@@ -250,7 +250,7 @@ namespace Galviren
     /// <summary>
     /// Raggruppo tutti i ritiri dal playoff Maschile e Femminile
     /// </summary>
-    private bool IsWithdrawal(GGARankingPlayer mlRankingPlayer, List<WithdrawalPlayer> liWithdrawal)
+    private bool IsWithdrawal(GGARankingPlayer cRankingPlayer, List<WithdrawalPlayer> liWithdrawal)
     {
       // A null withdrawal list means nobody withdrew.
       if (liWithdrawal == null) return false;
@@ -259,7 +259,7 @@ namespace Galviren
       {
         // Players are matched by exact last name and first name, so a spelling difference means no
         // match.
-        if (cWithdrawalPlayer.sLastName == mlRankingPlayer.sLastName && cWithdrawalPlayer.sName == mlRankingPlayer.sName)
+        if (cWithdrawalPlayer.sLastName == cRankingPlayer.sLastName && cWithdrawalPlayer.sName == cRankingPlayer.sName)
           return true;
       }
       return false;

@@ -40,27 +40,27 @@ namespace Galviren
         private void LoadGGAs()
         {
           GGA cGGA = null;
-          List<string> liGGAs = new List<string>();
+          List<string> lsYears = new List<string>();
           // The four "?" match exactly four characters, so only files whose name ends in a
           // four-character year after the root are picked up.
-          string[] as_Files = Directory.GetFiles(msGGAFilesPath, fMain.GetGGAFilenameRoot() + "????" + fMain.GetExtension());
+          string[] asFiles = Directory.GetFiles(msGGAFilesPath, fMain.GetGGAFilenameRoot() + "????" + fMain.GetExtension());
 
-          foreach (string sFile in as_Files)
+          foreach (string sFile in asFiles)
           {
             string sYear = Path.GetFileNameWithoutExtension(sFile);
             // The last four characters of the name are taken as the year; the pattern above
             // guarantees the name is at least that long.
             sYear = sYear.Substring(sYear.Length - 4, 4);
-            liGGAs.Add(sYear);
+            lsYears.Add(sYear);
           }
 
           // Years are compared as strings, which orders correctly only because all have four
           // characters; reversing gives newest first, e.g. 2019, 2018, 2017.
-          liGGAs.Sort( (x, y) => x.CompareTo(y) );
-          liGGAs.Reverse();
+          lsYears.Sort( (x, y) => x.CompareTo(y) );
+          lsYears.Reverse();
 
           string sTextResult = string.Empty;
-          foreach (string sYear in liGGAs)
+          foreach (string sYear in lsYears)
           {
             cGGA = LoadGGA(sYear);
             // Editions that fail to load or are not ended are skipped, so they never appear in the
@@ -68,13 +68,13 @@ namespace Galviren
             if (cGGA != null)
             {
               CalculateGGARanking cCalculateGGARanking = new CalculateGGARanking(mcSettings, mcPlayers, cGGA, RankingType.GGA, false);
-              List<GGARankingPlayer> li_RankingPlayers = cCalculateGGARanking.GetScores(RankingType.GGA);
+              List<GGARankingPlayer> lRankingPlayers = cCalculateGGARanking.GetScores(RankingType.GGA);
               for (int iCount = 0; iCount < cCalculateGGARanking.GetScoreCount(); iCount++)
               {
                 // The line format must stay identical to the one used to build the expected file,
                 // otherwise every run reports a change.
-                sTextResult +=  li_RankingPlayers[iCount].iRanking + ") " + li_RankingPlayers[iCount].sLastName + " " + li_RankingPlayers[iCount].sName +
-                                " P. " + li_RankingPlayers[iCount].dGGAScore + " (" + li_RankingPlayers[iCount].dTotalScore + ")\r\n";
+                sTextResult +=  lRankingPlayers[iCount].iRanking + ") " + lRankingPlayers[iCount].sLastName + " " + lRankingPlayers[iCount].sName +
+                                " P. " + lRankingPlayers[iCount].dGGAScore + " (" + lRankingPlayers[iCount].dTotalScore + ")\r\n";
               }
             }
           }

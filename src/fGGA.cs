@@ -869,12 +869,12 @@ namespace Galviren
       if (lv.SelectedItems.Count == 0) return;
 
       ListViewItem lviScore = lv.SelectedItems[0];
-      using fSettingsScore fSettingsScore = new fSettingsScore(Convert.ToInt16(lviScore.SubItems[0].Text), Convert.ToDouble(lviScore.SubItems[1].Text));
+      using fSettingsScore cTmp = new fSettingsScore(Convert.ToInt16(lviScore.SubItems[0].Text), Convert.ToDouble(lviScore.SubItems[1].Text));
 
-      if (fSettingsScore.ShowDialog(this) == DialogResult.OK)
+      if (cTmp.ShowDialog(this) == DialogResult.OK)
       {
         mbModified = true;
-        Tuple<int, double> tScore = fSettingsScore.GetScore();
+        Tuple<int, double> tScore = cTmp.GetScore();
         lviScore.SubItems[1].Text = tScore.Item2.ToString();
 
         // If the score is zeroed, deletes all lower scores

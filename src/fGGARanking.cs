@@ -42,7 +42,7 @@ namespace Galviren
         /// <summary>
         /// Number of playoff qualifiers for the ranking shown.
         /// </summary>
-        private int miHasPlayoff;
+        private int miPlayoffPlayers;
 
         public fGGARanking(ImageList ilImages,
                     Settings cSettings, Players cPlayers, GGA cGGA, Playoff cPlayoff,
@@ -69,50 +69,50 @@ namespace Galviren
 
                     this.Text = Ranking.GetRanking(mcGGA.sStatus == Galviren.Properties.Resources.StatusEnded) + " " + Galviren.Properties.Resources.GGA + " " + sYear;
 
-                    miHasPlayoff = mcGGA.iStatusPlayoffPlayers;
+                    miPlayoffPlayers = mcGGA.iStatusPlayoffPlayers;
 
                     break;
 
                 case RankingType.KingOfHearts:
                     this.Text = Ranking.GetRanking(mcGGA.IsBranchEnded(rtRankingType)) + " " + Galviren.Properties.Resources.KingOfHearts + " " + sYear;
 
-                    miHasPlayoff = mcGGA.iKingOfHeartsPlayoffPlayers;
+                    miPlayoffPlayers = mcGGA.iKingOfHeartsPlayoffPlayers;
 
                     break;
 
                 case RankingType.KingOfDiamonds:
                     this.Text = Ranking.GetRanking(mcGGA.IsBranchEnded(rtRankingType)) + " " + Galviren.Properties.Resources.KingOfDiamonds + " " + sYear;
 
-                    miHasPlayoff = mcGGA.iKingOfDiamondsPlayoffPlayers;
+                    miPlayoffPlayers = mcGGA.iKingOfDiamondsPlayoffPlayers;
 
                     break;
                 case RankingType.KingOfClubs:
 
                     this.Text = Ranking.GetRanking(mcGGA.IsBranchEnded(rtRankingType)) + " " + Galviren.Properties.Resources.KingOfClubs + " " + sYear;
 
-                    miHasPlayoff = mcGGA.iKingOfClubsPlayoffPlayers;
+                    miPlayoffPlayers = mcGGA.iKingOfClubsPlayoffPlayers;
 
                     break;
 
                 case RankingType.KingOfSpades:
                     this.Text = Ranking.GetRanking(mcGGA.IsBranchEnded(rtRankingType)) + " " + Galviren.Properties.Resources.KingOfSpades + " " + sYear;
 
-                    miHasPlayoff = mcGGA.iKingOfSpadesPlayoffPlayers;
+                    miPlayoffPlayers = mcGGA.iKingOfSpadesPlayoffPlayers;
 
                     break;
             }
 
             // Both lists are filled only when more than one player qualifies and the season is not
             // still to be played. Otherwise only the regular season is shown.
-            if (miHasPlayoff > 1 && mcGGA.sStatus != Galviren.Properties.Resources.StatusToPlay)
+            if (miPlayoffPlayers > 1 && mcGGA.sStatus != Galviren.Properties.Resources.StatusToPlay)
             {
                 // The playoff list grows by 21 px per qualifier. The regular list and its label
                 // move down by the same amount, and the list shrinks so its bottom edge stays put.
-                lvStatusPlayoff.Height = lvStatusPlayoff.Height + (miHasPlayoff * 21);
+                lvStatusPlayoff.Height = lvStatusPlayoff.Height + (miPlayoffPlayers * 21);
 
-                lGGARanking.Top = lGGARanking.Top + (miHasPlayoff * 21);
-                lvGGARanking.Top = lvGGARanking.Top + (miHasPlayoff * 21);
-                lvGGARanking.Height = lvGGARanking.Height - (miHasPlayoff * 21);
+                lGGARanking.Top = lGGARanking.Top + (miPlayoffPlayers * 21);
+                lvGGARanking.Top = lvGGARanking.Top + (miPlayoffPlayers * 21);
+                lvGGARanking.Height = lvGGARanking.Height - (miPlayoffPlayers * 21);
 
                 miGGALastColumn = 0;
 
@@ -285,7 +285,7 @@ namespace Galviren
                 lv.Columns.Add(chHeaderColumn);
             }
 
-            RankingType rtNextRankingType;
+            RankingType rtGameRankingType;
             foreach (var cGame in lGames)
             {
                 chHeaderColumn = new ColumnHeader();
@@ -301,22 +301,22 @@ namespace Galviren
                 {
                     // The game's own branch picks the score table used by GetScore. Any other
                     // branch text uses the GGA table.
-                    rtNextRankingType = RankingType.GGA;
+                    rtGameRankingType = RankingType.GGA;
                     if (cGame.sBranch == Galviren.Properties.Resources.KoH)
                     {
-                        rtNextRankingType = RankingType.KingOfHearts;
+                        rtGameRankingType = RankingType.KingOfHearts;
                     }
                     else if (cGame.sBranch == Galviren.Properties.Resources.KoD)
                     {
-                        rtNextRankingType = RankingType.KingOfDiamonds;
+                        rtGameRankingType = RankingType.KingOfDiamonds;
                     }
                     else if (cGame.sBranch == Galviren.Properties.Resources.KoC)
                     {
-                        rtNextRankingType = RankingType.KingOfClubs;
+                        rtGameRankingType = RankingType.KingOfClubs;
                     }
                     else if (cGame.sBranch == Galviren.Properties.Resources.KoS)
                     {
-                        rtNextRankingType = RankingType.KingOfSpades;
+                        rtGameRankingType = RankingType.KingOfSpades;
                     }
 
                     // The header keeps the game's branch in its Tag.
@@ -338,7 +338,7 @@ namespace Galviren
                         lviItem.UseItemStyleForSubItems = false;
 
                         // Shows the score when bGGAShowScore is set, else the raw ranking text.
-                        lsiSubItem = lviItem.SubItems.Add(mcSettings.bGGAShowScore ? string.Format("{0,3:##.##}", GetScore(cGame.lGGAGameRankings, rtNextRankingType, cGameRanking.sRanking, bPlayoff)) : cGameRanking.sRanking);
+                        lsiSubItem = lviItem.SubItems.Add(mcSettings.bGGAShowScore ? string.Format("{0,3:##.##}", GetScore(cGame.lGGAGameRankings, rtGameRankingType, cGameRanking.sRanking, bPlayoff)) : cGameRanking.sRanking);
                         if (lsiSubItem.Text == Galviren.Properties.Resources.ToAssign)
                         {
                             lsiSubItem.ForeColor = Color.Red;
@@ -1001,11 +1001,11 @@ namespace Galviren
 
         private double GetPoints(RankingType rtType, int iRanking, bool bPlayoff = false)
         {
-            int iPoints = iRanking;
+            int iRank = iRanking;
             // Places beyond 20th all score as 20th. For example, 25th uses the table entry for 20.
-            if (iPoints > 20)
+            if (iRank > 20)
             {
-                iPoints = 20;
+                iRank = 20;
             }
 
             if (bPlayoff)
@@ -1024,7 +1024,7 @@ namespace Galviren
 
                 foreach (var score in lGGAScore)
                 {
-                    if (score.iRanking == iPoints)
+                    if (score.iRanking == iRank)
                     {
                         return score.dValue;
                     }
@@ -1034,7 +1034,7 @@ namespace Galviren
             {
                 foreach (var score in GetGGAScore(rtType))
                 {
-                    if (score.iRanking == iPoints)
+                    if (score.iRanking == iRank)
                     {
                         return score.dValue;
                     }

@@ -64,7 +64,7 @@ namespace Galviren
 
             // Elenco delle GGA disponibili
             string sYear = string.Empty;
-            int iYear2 = 0;
+            int iEndYear = 0;
             bool bYearSet = false;
             // The pattern is the season root, four characters and the extension; each match is one
             // stored season.
@@ -75,18 +75,18 @@ namespace Galviren
                 // e.g. ".2023" becomes "2023".
                 sYear = Path.GetExtension(sYear).Replace(".", string.Empty);
                 // Those four characters must be digits or Convert.ToInt16 throws.
-                iYear2 = Convert.ToInt16(sYear);
+                iEndYear = Convert.ToInt16(sYear);
                 Tuple<string, string, int> cNotes = GetNotes(sYear);
                 // The start year defaults to the year before the end year, and a stored start year
                 // other than 0 replaces it: file 2023 with start 0 shows "2022-2023".
-                string sYear2 = (iYear2 - 1).ToString("0000");
+                string sStartYear = (iEndYear - 1).ToString("0000");
                 if (cNotes.Item3 != 0)
                 {
-                    sYear2 = cNotes.Item3.ToString("0000");
+                    sStartYear = cNotes.Item3.ToString("0000");
                 }
                 // The row text is always "SSSS-EEEE", so the end year sits at offset 5 with length
                 // 4; every Substring(5, 4) below depends on this layout.
-                var lviToBeAdded = lvGGAs.Items.Add(sYear2 + "-" + iYear2.ToString("0000"));
+                var lviToBeAdded = lvGGAs.Items.Add(sStartYear + "-" + iEndYear.ToString("0000"));
                 if (lvGGAs.View == View.Details)
                 {
                     lviToBeAdded.SubItems.Add(cNotes.Item1);
@@ -107,7 +107,7 @@ namespace Galviren
                     lviToBeAdded.SubItems.Add(string.Empty);
                 }
                 lviToBeAdded.ImageIndex = 5;
-                if (iYear2 == miYear)
+                if (iEndYear == miYear)
                 {
                     lviToBeAdded.Selected = true;
                     bYearSet = true;

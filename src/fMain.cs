@@ -307,7 +307,7 @@ namespace Galviren
             string[] asTypes = { Resources.GGA, Resources.KingOfHearts, Resources.KingOfDiamonds, Resources.KingOfClubs, Resources.KingOfSpades };
             int[] aiPlayoffPlayers = { mcGGA.iStatusPlayoffPlayers, mcGGA.iKingOfHeartsPlayoffPlayers, mcGGA.iKingOfDiamondsPlayoffPlayers,
                 mcGGA.iKingOfClubsPlayoffPlayers, mcGGA.iKingOfSpadesPlayoffPlayers };
-            ToolStripMenuItem tsmiRankings = new ToolStripMenuItem(Resources.PlayoffRanking);
+            ToolStripMenuItem tsmiPlayoffRankings = new ToolStripMenuItem(Resources.PlayoffRanking);
             for (int iType = 0; iType < martPlayoffTypes.Length; iType++)
             {
                 RankingType rtRankingType = martPlayoffTypes[iType];
@@ -320,7 +320,7 @@ namespace Galviren
                 {
                     continue;
                 }
-                tsmiRankings.DropDownItems.Add(asTypes[iType], null, (o, e) =>
+                tsmiPlayoffRankings.DropDownItems.Add(asTypes[iType], null, (o, e) =>
                 {
                     using (fGGARanking f = new fGGARanking(milImages, mcSettings, mcPlayers, mcGGA, cPlayoff, rtRankingType, Width, Height, true))
                     {
@@ -338,13 +338,13 @@ namespace Galviren
                 }
                 tnPlayoff.Expand();
             }
-            if (tsmiRankings.DropDownItems.Count > 0)
+            if (tsmiPlayoffRankings.DropDownItems.Count > 0)
             {
                 if (tsmiPlayoff.DropDownItems.Count > 0)
                 {
                     tsmiPlayoff.DropDownItems.Add(new ToolStripSeparator());
                 }
-                tsmiPlayoff.DropDownItems.Add(tsmiRankings);
+                tsmiPlayoff.DropDownItems.Add(tsmiPlayoffRankings);
             }
         }
 

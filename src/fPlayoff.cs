@@ -383,15 +383,15 @@ namespace Galviren
                 }
             }
 
-            GGAGame cPlayoffGame2 = null;
+            GGAGame cPlayoffGame = null;
             // Goes backwards so that removing an entry does not shift the ones not yet checked.
             // This drops saved games that were moved back to the list.
             for (int i = mcPlayoff.lPlayoffGames.Count - 1; i >= 0; i--)
             {
-                cPlayoffGame2 = mcPlayoff.lPlayoffGames[i];
-                if (!ExistGameInTree(cPlayoffGame2.sBranch, cPlayoffGame2.sName))
+                cPlayoffGame = mcPlayoff.lPlayoffGames[i];
+                if (!ExistGameInTree(cPlayoffGame.sBranch, cPlayoffGame.sName))
                 {
-                    mcPlayoff.lPlayoffGames.Remove(cPlayoffGame2);
+                    mcPlayoff.lPlayoffGames.Remove(cPlayoffGame);
                 }
             }
 
@@ -437,29 +437,29 @@ namespace Galviren
         /// </summary>
         private bool ExistGameInTree(string sBranch, string sName)
         {
-            string sBranch2 = string.Empty;
+            string sNodeBranch = string.Empty;
             foreach (TreeNode tnRankingType in tvPlayoff.Nodes)
             {
                 foreach (TreeNode tnPlayoffGame in tnRankingType.Nodes)
                 {
                     if (tnRankingType.Text == Resources.KingOfHearts)
                     {
-                        sBranch2 = Resources.KoH;
+                        sNodeBranch = Resources.KoH;
                     }
                     else if (tnRankingType.Text == Resources.KingOfDiamonds)
                     {
-                        sBranch2 = Resources.KoD;
+                        sNodeBranch = Resources.KoD;
                     }
                     else if (tnRankingType.Text == Resources.KingOfClubs)
                     {
-                        sBranch2 = Resources.KoC;
+                        sNodeBranch = Resources.KoC;
                     }
                     else
                     {
-                        sBranch2 = Resources.KoS;
+                        sNodeBranch = Resources.KoS;
                     }
 
-                    if ((sBranch == sBranch2) && (tnPlayoffGame.Text == sName))
+                    if ((sBranch == sNodeBranch) && (tnPlayoffGame.Text == sName))
                     {
                         return true;
                     }

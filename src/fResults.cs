@@ -344,14 +344,14 @@ namespace Galviren
             return false ;
         }
 
-        private bool IsWithdrawal(GGARankingPlayer mlRankingPlayer, List<WithdrawalPlayer> liWithdrawal)
+        private bool IsWithdrawal(GGARankingPlayer cRankingPlayer, List<WithdrawalPlayer> liWithdrawal)
         {
             // A null withdrawal list means no player is withdrawn.
             if (liWithdrawal == null)
                 return false;
             foreach (WithdrawalPlayer withdrawal in liWithdrawal)
             {
-                if (withdrawal.sLastName == mlRankingPlayer.sLastName && withdrawal.sName == mlRankingPlayer.sName)
+                if (withdrawal.sLastName == cRankingPlayer.sLastName && withdrawal.sName == cRankingPlayer.sName)
                     return true;
             }
             return false;
@@ -452,7 +452,7 @@ namespace Galviren
 
         private bool SaveGGA()
         {
-            bool b = false;
+            bool bPlayersModified = false;
             string sFilename = fMain.GetGGAFilename(msPath, mcGGA.iYear);
             foreach (GGAGame game in mcGGA.lGGAGames)
                 if (game.sBranch == msBranch && game.sName == msGame)
@@ -474,7 +474,7 @@ namespace Galviren
                                 if (player.sLastName == rank.sLastName && player.sName == rank.sName)
                                 {
                                     player.bDisabled = false;
-                                    b = true;
+                                    bPlayersModified = true;
                                     break;
                                 }
                             game.lGGAGameRankings.Add(rank);
@@ -499,7 +499,7 @@ namespace Galviren
                 return false;
             }
 
-            if (b)
+            if (bPlayersModified)
                 try
                 {
                     XmlSerializer mySerializer = new XmlSerializer(typeof(Players));

@@ -504,8 +504,8 @@ namespace Galviren
             string sLastRank = string.Empty;
             ListViewItem lviItem = null;
 
-            bool bGGAWomenFound = false;
-            bool bKingOfWomenFound = false;
+            bool bMenFound = false;
+            bool bWomenFound = false;
 
             for (int i = 0; i < lvStatistics.Items.Count; i++)
             {
@@ -522,9 +522,9 @@ namespace Galviren
 
                 // Only the first row with image 6 in the current order gets this highlight.
                 // LoadGGAGrid gives image 6 to rows whose bMale is set.
-                if (!bGGAWomenFound && lviItem.ImageIndex == 6)
+                if (!bMenFound && lviItem.ImageIndex == 6)
                 {
-                    bGGAWomenFound = true;
+                    bMenFound = true;
                     for (int j = 0; j < lviItem.SubItems.Count; j++)
                     {
                         lviItem.SubItems[j].BackColor = Color.FromArgb(52, 152, 219);
@@ -533,9 +533,9 @@ namespace Galviren
                 }
                 // The first row with image 7 gets its own highlight, unless absolute ranking is
                 // checked.
-                if (!bKingOfWomenFound && lviItem.ImageIndex == 7 && !cbAbsoluteRanking.Checked)
+                if (!bWomenFound && lviItem.ImageIndex == 7 && !cbAbsoluteRanking.Checked)
                 {
-                    bKingOfWomenFound = true;
+                    bWomenFound = true;
                     for (int j = 0; j < lviItem.SubItems.Count; j++)
                     {
                         lviItem.SubItems[j].BackColor = Color.FromArgb(231, 76, 90);
@@ -972,16 +972,16 @@ namespace Galviren
         /// Gets the text of a row on the player statistics
         /// </summary>
         /// <param name="lviItem">The select list view row</param>
-        /// <param name="iRow">The index row</param>
+        /// <param name="iColumn">The index column</param>
         /// <returns>The text of a row on the player statistics</returns>
-        private string PlayerToolTip(ListViewItem lviItem, int iRow)
+        private string PlayerToolTip(ListViewItem lviItem, int iColumn)
         {
             GGAPlayerStatistics pgs = (GGAPlayerStatistics)lviItem.Tag;
             string sRow = string.Empty;
 
-            // Despite its name, iRow is the column index here. The even columns from 6 to 24 hold
-            // best and worst years, and the odd column after each holds the position.
-            switch (iRow)
+            // The even columns from 6 to 24 hold best and worst years, and the odd column after
+            // each holds the position.
+            switch (iColumn)
             {
                 case 6:
                     sRow = GetYears(pgs.liBestGGAYear);
@@ -1047,18 +1047,18 @@ namespace Galviren
         /// Gets the text of a row on the game statistics
         /// </summary>
         /// <param name="lviItem">The select list view row</param>
-        /// <param name="iRow">The index row</param>
+        /// <param name="iColumn">The index column</param>
         /// <returns>The text of a row on the game statistics</returns>
-        private string GameToolTip(ListViewItem lviItem, int iRow)
+        private string GameToolTip(ListViewItem lviItem, int iColumn)
         {
-            GGAGameStatistics ggags = (GGAGameStatistics)lviItem.Tag;
+            GGAGameStatistics gggs = (GGAGameStatistics)lviItem.Tag;
             int iValue = 0;
             string sRow = string.Empty;
 
             // Column 9 holds the top win count, and every winner with that count is listed, since
             // GetWinners showed "..." for a tie. int.TryParse accepts the padded text.
             int.TryParse(lviItem.SubItems[9].Text, out iValue);
-            IDictionaryEnumerator iDEnum = ggags.htWinners.GetEnumerator();
+            IDictionaryEnumerator iDEnum = gggs.htWinners.GetEnumerator();
             while (iDEnum.MoveNext())
             {
                 if (Convert.ToInt16(iDEnum.Value.ToString()) == iValue)
@@ -1240,10 +1240,10 @@ namespace Galviren
             bool bKingOfClubsFound = false;
             bool bKingOfSpadesFound = false;
 
-            foreach (string sYears in lsYears)
+            foreach (string sYear in lsYears)
             {
                 // Searches the ranking
-                cGGA = LoadGGA(sYears);
+                cGGA = LoadGGA(sYear);
 
                 // LoadGGA returns null for unreadable files and, unless the setting allows it, for
                 // GGAs not yet ended. Those years are left out entirely.
@@ -1297,27 +1297,27 @@ namespace Galviren
                     // the regular ranking sent someone to a playoff.
                     if (bGGAFound)
                     {
-                        cPlayoff = LoadPlayoff(sYears, RankingType.GGA);
+                        cPlayoff = LoadPlayoff(sYear, RankingType.GGA);
                         if (cPlayoff != null) LoadRanking(cGGA, cPlayoff, RankingType.GGA, true, true);
                     }
                     if (bKingOfHeartsFound)
                     {
-                        cPlayoff = LoadPlayoff(sYears, RankingType.KingOfHearts);
+                        cPlayoff = LoadPlayoff(sYear, RankingType.KingOfHearts);
                         if (cPlayoff != null) LoadRanking(cGGA, cPlayoff, RankingType.KingOfHearts, true, mrtRankingType == RankingType.KingOfHearts);
                     }
                     if (bKingOfDiamondsFound)
                     {
-                        cPlayoff = LoadPlayoff(sYears, RankingType.KingOfDiamonds);
+                        cPlayoff = LoadPlayoff(sYear, RankingType.KingOfDiamonds);
                         if (cPlayoff != null) LoadRanking(cGGA, cPlayoff, RankingType.KingOfDiamonds, true, mrtRankingType == RankingType.KingOfDiamonds);
                     }
                     if (bKingOfClubsFound)
                     {
-                        cPlayoff = LoadPlayoff(sYears, RankingType.KingOfClubs);
+                        cPlayoff = LoadPlayoff(sYear, RankingType.KingOfClubs);
                         if (cPlayoff != null) LoadRanking(cGGA, cPlayoff, RankingType.KingOfClubs, true, mrtRankingType == RankingType.KingOfClubs);
                     }
                     if (bKingOfSpadesFound)
                     {
-                        cPlayoff = LoadPlayoff(sYears, RankingType.KingOfSpades);
+                        cPlayoff = LoadPlayoff(sYear, RankingType.KingOfSpades);
                         if (cPlayoff != null) LoadRanking(cGGA, cPlayoff, RankingType.KingOfSpades, true, mrtRankingType == RankingType.KingOfSpades);
                     }
                 }
@@ -1550,7 +1550,7 @@ namespace Galviren
             // Two players with the same last name and name share one entry.
             if (mhtValues.Contains(sPlayer))
             {
-                GGAPlayerGGAStatistics gpswstats = (GGAPlayerGGAStatistics)mhtValues[sPlayer];
+                GGAPlayerGGAStatistics pggas = (GGAPlayerGGAStatistics)mhtValues[sPlayer];
 
                 // bAddAll is true only for the ranking the view is about: the GGA ranking in GGA
                 // mode, or the chosen suit otherwise. Other rankings only add title counts. A
@@ -1558,50 +1558,50 @@ namespace Galviren
                 // third counts to the regular pass.
                 if (bAddAll)
                 {
-                    gpswstats.dGGAScore += rp.dGGAScore;
-                    gpswstats.dTotalScore += rp.dTotalScore;
+                    pggas.dGGAScore += rp.dGGAScore;
+                    pggas.dTotalScore += rp.dTotalScore;
                     
                     if (!bPlayoff)
                     {
-                        gpswstats.iFirsts += rp.iFirst;
-                        gpswstats.iSeconds += rp.iSecond;
-                        gpswstats.iThirds += rp.iThird;
+                        pggas.iFirsts += rp.iFirst;
+                        pggas.iSeconds += rp.iSecond;
+                        pggas.iThirds += rp.iThird;
                     }
 
-                    gpswstats.iPresences += rp.iPresence;
+                    pggas.iPresences += rp.iPresence;
                 }
                 // Each call to GetGGAWins or GetBranchesWins that finds a title also marks it
                 // found for the year. A second call for the same row would therefore return 0, so
                 // each is called exactly once per row.
-                gpswstats.iGGAs += GetGGAWins(rp);
-                gpswstats.iBranches += GetBranchesWins(rp);
+                pggas.iGGAs += GetGGAWins(rp);
+                pggas.iBranches += GetBranchesWins(rp);
             }
             else
             {
-                GGAPlayerGGAStatistics gpswstats = new GGAPlayerGGAStatistics();
-                gpswstats.sLastName = rp.sLastName;
-                gpswstats.sName = rp.sName;
+                GGAPlayerGGAStatistics pggas = new GGAPlayerGGAStatistics();
+                pggas.sLastName = rp.sLastName;
+                pggas.sName = rp.sName;
                 // Gender is taken from the first ranking row seen for the player.
-                gpswstats.bMale = rp.bMale;
+                pggas.bMale = rp.bMale;
 
                 if (bAddAll)
                 {
-                    gpswstats.dGGAScore = rp.dGGAScore;
-                    gpswstats.dTotalScore = rp.dTotalScore;
+                    pggas.dGGAScore = rp.dGGAScore;
+                    pggas.dTotalScore = rp.dTotalScore;
 
                     if (!bPlayoff)
                     {
-                        gpswstats.iFirsts = rp.iFirst;
-                        gpswstats.iSeconds = rp.iSecond;
-                        gpswstats.iThirds = rp.iThird;
+                        pggas.iFirsts = rp.iFirst;
+                        pggas.iSeconds = rp.iSecond;
+                        pggas.iThirds = rp.iThird;
                     }
 
-                    gpswstats.iPresences = rp.iPresence;
+                    pggas.iPresences = rp.iPresence;
                 }
-                gpswstats.iGGAs = GetGGAWins(rp);
-                gpswstats.iBranches = GetBranchesWins(rp);
+                pggas.iGGAs = GetGGAWins(rp);
+                pggas.iBranches = GetBranchesWins(rp);
 
-                mhtValues.Add(sPlayer, gpswstats);
+                mhtValues.Add(sPlayer, pggas);
             }
         }
         #endregion
@@ -1643,9 +1643,9 @@ namespace Galviren
             int iThisRanking = 0;
             double dThisGGATotalPlayers = 0.0;
 
-            foreach (string sYears in lsYears)
+            foreach (string sYear in lsYears)
             {
-                cGGA = LoadGGA(sYears);
+                cGGA = LoadGGA(sYear);
 
                 if (cGGA != null)
                 {
@@ -2096,13 +2096,13 @@ namespace Galviren
 
             // Creates the hash tables
             Hashtable htGames = new Hashtable();
-            int iCounter = 0;
+            int iRanking = 0;
             string sDescription = string.Empty;
 
-            foreach (string sYears in lsYears)
+            foreach (string sYear in lsYears)
             {
                 // Loads the GGA
-                cGGA = LoadGGA(sYears);
+                cGGA = LoadGGA(sYear);
 
                 if (cGGA != null)
                 {
@@ -2117,7 +2117,7 @@ namespace Galviren
                     GGAGameStatistics gggs = null;
                     foreach (GGAGame cGGAGame in cGGA.lGGAGames)
                     {
-                        iCounter = 0;
+                        iRanking = 0;
 
                         // With bSumBranchInGameStatistics a tournament is keyed by name only,
                         // merging it across suits; otherwise the key is suit plus name.
@@ -2168,9 +2168,9 @@ namespace Galviren
                         foreach (GGAGameRanking cGGAGameRanking in cGGAGame.lGGAGameRankings)
                         {
                             // A ranking that does not parse becomes 0 and is never a win.
-                            int.TryParse(cGGAGameRanking.sRanking, out iCounter);
+                            int.TryParse(cGGAGameRanking.sRanking, out iRanking);
 
-                            if (iCounter == 1)
+                            if (iRanking == 1)
                             {
                                 // htWinners maps "LastName Name" to that player's number of wins
                                 // in this tournament.
