@@ -71,21 +71,21 @@ namespace Galviren
 			System.Threading.Thread mailThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(SendMail));
 			mailThread.Start(mail_msg);
 		}
-		private void SendMail(object mail_msg)
+		private void SendMail(object oMessage)
 		{
 			try
 			{
-				MailMessage mail_msg2 = (MailMessage)mail_msg;
+				MailMessage mail_msg = (MailMessage)oMessage;
 				SmtpClient SMTPClient = new SmtpClient(mcSettings.sMailSMTPHost, mcSettings.iMailSMTPPort);
 				SMTPClient.UserName = mcSettings.sMailSMTPAccount;
 				SMTPClient.Password = mcSettings.sMailSMTPPassword;
 
-				SMTPClient.SendMail(mail_msg2);
-				MessageBox.Show(Resources.MailSent, Resources.MsgInformation, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				SMTPClient.SendMail(mail_msg);
+				MessageBox.Show(Resources.MailSent, Resources.MsgInformation, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			catch (SmtpClientException ex)
 			{
-				MessageBox.Show(ex.ErrorMessage, Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(ex.ErrorMessage, Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		#endregion

@@ -33,7 +33,7 @@ namespace Galviren
             // bOk has no DialogResult of its own, so returning here keeps the dialog open.
             if (string.IsNullOrEmpty(tbName.Text))
             {
-                MessageBox.Show(Properties.Resources.MsgEmptyName, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Properties.Resources.MsgEmptyName, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             this.DialogResult = DialogResult.OK;
@@ -282,7 +282,7 @@ namespace Galviren
                 Tuple<string, string> tuGame = cGame.GetGame();
                 if (CheckGame(tuGame.Item1, tuGame.Item2))
                 {
-                    MessageBox.Show(Properties.Resources.MsgGameAlreadyPresent, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Properties.Resources.MsgGameAlreadyPresent, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 mbModified = true;
@@ -310,7 +310,7 @@ namespace Galviren
                     {
                         if (CheckGame(tuGame.Item1, tuGame.Item2))
                         {
-                            MessageBox.Show(Properties.Resources.MsgGameAlreadyPresent, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(Properties.Resources.MsgGameAlreadyPresent, Properties.Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                     }

@@ -116,7 +116,7 @@ namespace Galviren
             }
             if (sMessage != null)
             {
-                MessageBox.Show(sMessage, Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(sMessage, Resources.MsgError, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
             return cPlayer;
