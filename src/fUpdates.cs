@@ -271,7 +271,6 @@ namespace Galviren
             DateTime dtFound = DateTime.Now;
             string sFile = string.Empty;
             bool bCreate = false;
-            bool bVersion = false;
 
             int iCV1 = 0;
             int iCV2 = 0;
@@ -508,11 +507,11 @@ namespace Galviren
                         {
                             sType = Properties.Resources.HelpBubo;
                         }
-                        else if (Enumerator.Key.ToString().StartsWith("Galviren" + "."))
+                        else if (Enumerator.Key.ToString().StartsWith(fMain.GetGGAFilenameRoot()))
                         {
                             sType = Properties.Resources.GGAShort;
                         }
-                        else if (Enumerator.Key.ToString().StartsWith("Bubo" + "."))
+                        else if (Enumerator.Key.ToString().StartsWith(CircuitData.GetCircuitFilenameRoot()))
                         {
                             sType = Properties.Resources.Circuit;
                         }
@@ -956,14 +955,14 @@ namespace Galviren
         /// Save to server
         /// </summary>
         /// <param name="sFilename">Filename to upload</param>
-        /// <param name="bGGA">Files GGA?</param>
+        /// <param name="bWebsiteRanking">Website ranking file?</param>
         /// <returns>True or False</returns>
-        private bool Save(string sFilename, bool bGGA = false)
+        private bool Save(string sFilename, bool bWebsiteRanking = false)
         {
             string sName = Path.GetFileName(sFilename);
             DateTime dtFound = DateTime.Now;
 
-            if (!bGGA && mhtFilesVersion.Contains(sName))
+            if (!bWebsiteRanking && mhtFilesVersion.Contains(sName))
             { 
                 dtFound = Convert.ToDateTime(mhtFilesVersion[sName]);
             }
@@ -984,24 +983,24 @@ namespace Galviren
             bool bSave = true;
             Labyrinth.WSGalviren cWS = null;
             string sException = string.Empty;
-            string sPath = msProgram;
+            string sProgram = msProgram;
 
             try
             {
                 cWS = new Labyrinth.WSGalviren();
 
-                if (bGGA)
+                if (bWebsiteRanking)
                 {
-                    if (sName.StartsWith("Circuit" + "."))
+                    if (sName.StartsWith("Circuit."))
                     {
-                        sPath = "Bubo";
+                        sProgram = "Bubo";
                     }
-                    else if (sName.StartsWith("GGA" + "."))
+                    else if (sName.StartsWith("GGA."))
                     {
-                        sPath = "Galviren";
+                        sProgram = "Galviren";
                     }
 
-                    iReturn = cWS.UploadDocument(Environment.UserName, Environment.MachineName, sPath, Application.ProductVersion, mcSettings.sWebsiteUsername, mcSettings.sWebsitePassword, sName, xmlDocument);
+                    iReturn = cWS.UploadDocument(Environment.UserName, Environment.MachineName, sProgram, Application.ProductVersion, mcSettings.sWebsiteUsername, mcSettings.sWebsitePassword, sName, xmlDocument);
                 }
                 else
                 {
