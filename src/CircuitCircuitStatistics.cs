@@ -53,13 +53,13 @@ namespace Galviren
             if (string.IsNullOrEmpty(sName))
                 return null;
 
-            if (!mhPlayer.Contains(sName.ToString()))
+            if (!mhPlayer.Contains(sName))
             {
                 CircuitCircuitPlayerStatistics oPlayer = new CircuitCircuitPlayerStatistics();
                 oPlayer.pPair = pPair;
-                mhPlayer.Add(sName.ToString(), oPlayer);
+                mhPlayer.Add(sName, oPlayer);
             }
-            return (CircuitCircuitPlayerStatistics)mhPlayer[sName.ToString()];
+            return (CircuitCircuitPlayerStatistics)mhPlayer[sName];
         }
         /// <summary>
         /// Every call counts toward the total, but distinctness is judged on Pair1Player1 only.

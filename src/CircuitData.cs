@@ -181,8 +181,7 @@ namespace Galviren
 
         public static string Filename(string sPath, string sName, int iYear)
         {
-            string sFilename = ComposeFilename(sPath, sName.Trim(), string.Empty, iYear);
-            return sFilename;
+            return ComposeFilename(sPath, sName.Trim(), string.Empty, iYear);
         }
 
         /// <summary>
@@ -212,8 +211,7 @@ namespace Galviren
 
         public static string GetCircuitFilenameYear(int iCircuitYear)
         {
-            string sCircuitYear = iCircuitYear.ToString("0000");
-            return sCircuitYear;
+            return iCircuitYear.ToString("0000");
         }
 
         public static string GetExtension()

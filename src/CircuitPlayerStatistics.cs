@@ -72,8 +72,8 @@ namespace Galviren
         /// </summary>
         public CircuitPlayerCircuitStatistics Circuit(string sName)
         {
-            if ((!string.IsNullOrEmpty(sName)) && (mhCircuit.Contains(sName.ToString())))
-                return (CircuitPlayerCircuitStatistics)mhCircuit[sName.ToString()];
+            if ((!string.IsNullOrEmpty(sName)) && (mhCircuit.Contains(sName)))
+                return (CircuitPlayerCircuitStatistics)mhCircuit[sName];
 
             return null;
         }
@@ -88,13 +88,13 @@ namespace Galviren
             if (string.IsNullOrEmpty(sName))
                 return null;
 
-            if (!mhCircuit.Contains(sName.ToString()))
+            if (!mhCircuit.Contains(sName))
             {
                 CircuitPlayerCircuitStatistics oCircuit = new CircuitPlayerCircuitStatistics();
                 oCircuit.cdCircuit = cdCircuit;
-                mhCircuit.Add(sName.ToString(), oCircuit);
+                mhCircuit.Add(sName, oCircuit);
             }
-            return (CircuitPlayerCircuitStatistics)mhCircuit[sName.ToString()];
+            return (CircuitPlayerCircuitStatistics)mhCircuit[sName];
         }
         public void AddPresences(CircuitData cdCircuit)
         {

@@ -13,8 +13,7 @@ namespace Galviren
         public static bool IsConnectedToInternet()
         {
             ConnectionState state = (ConnectionState)0;
-            bool b = InternetGetConnectedState(ref state, 0);
-            return b;
+            return InternetGetConnectedState(ref state, 0);
         }
     }
 }

@@ -61,7 +61,7 @@ namespace Galviren
             // applied.
             if (ColumnToSort1 == 0)
             {
-                iCompareResult = FirstObjectCompare.Compare((ListViewItem)x, (ListViewItem)y);
+                iCompareResult = FirstObjectCompare.Compare(listviewX, listviewY);
 
                 if (OrderOfSort1 == SortOrder.Ascending)
                     return iCompareResult;

@@ -231,7 +231,7 @@ namespace Galviren {
                     mhAssignedRankings.Remove(iOldRanking);
                 }
                 else {
-                    mhAssignedRankings[iOldRanking] = System.Convert.ToDouble(dInstances) - 1;
+                    mhAssignedRankings[iOldRanking] = dInstances - 1;
                 }
             }
             // Keys must be boxed int, because a short key would never match Contains on an int.

@@ -186,7 +186,7 @@ namespace Galviren.Tests
                     Raise(fp, "tvPlayoff_MouseDoubleClick", tv, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                     Assert.Equal(new[] { "Dixit" }, lv.Items.Cast<ListViewItem>().Select(i => i.Text));
                     tv.SelectedNode = tv.Nodes[0].Nodes[0];
-                    ((ContextMenuStrip)tv.ContextMenuStrip).Items["tsmiSemifinal"].PerformClick();
+                    tv.ContextMenuStrip.Items["tsmiSemifinal"].PerformClick();
                     ProgramFolder.Find<Button>(fp, "bOk").PerformClick();
                 });
                 PlayoffMenu(f).DropDownItems[1].PerformClick();
