@@ -68,7 +68,7 @@ namespace Galviren
       this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
       this.gbGGAValidGames = new System.Windows.Forms.GroupBox();
       this.tpBranches = new System.Windows.Forms.TabPage();
-      this.gbBranchesPlayoffSeminfinalScores = new System.Windows.Forms.GroupBox();
+      this.gbBranchesPlayoffSemifinalScores = new System.Windows.Forms.GroupBox();
       this.lvBranchesSemifinalPlayoffScores = new System.Windows.Forms.ListView();
       this.columnHeader9 = new System.Windows.Forms.ColumnHeader();
       this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
@@ -148,7 +148,7 @@ namespace Galviren
       this.gbGGAStartPlayoffScores.SuspendLayout();
       this.gbGGAValidGames.SuspendLayout();
       this.tpBranches.SuspendLayout();
-      this.gbBranchesPlayoffSeminfinalScores.SuspendLayout();
+      this.gbBranchesPlayoffSemifinalScores.SuspendLayout();
       this.gbBranchesValidGames.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.nudBranchesKingOfClubsValidGames)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.nudBranchesKingOfSpadesValidGames)).BeginInit();
@@ -781,7 +781,7 @@ namespace Galviren
       // 
       // tpBranches
       // 
-      this.tpBranches.Controls.Add(this.gbBranchesPlayoffSeminfinalScores);
+      this.tpBranches.Controls.Add(this.gbBranchesPlayoffSemifinalScores);
       this.tpBranches.Controls.Add(this.gbBranchesValidGames);
       this.tpBranches.Controls.Add(this.gbBranchesPlayoff);
       this.tpBranches.Controls.Add(this.gbBranchesPlayoffScores);
@@ -793,17 +793,17 @@ namespace Galviren
       this.tpBranches.Text = "Specialità";
       this.tpBranches.UseVisualStyleBackColor = true;
       // 
-      // gbBranchesPlayoffSeminfinalScores
+      // gbBranchesPlayoffSemifinalScores
       // 
-      this.gbBranchesPlayoffSeminfinalScores.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+      this.gbBranchesPlayoffSemifinalScores.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-      this.gbBranchesPlayoffSeminfinalScores.Controls.Add(this.lvBranchesSemifinalPlayoffScores);
-      this.gbBranchesPlayoffSeminfinalScores.Location = new System.Drawing.Point(402, 6);
-      this.gbBranchesPlayoffSeminfinalScores.Name = "gbBranchesPlayoffSeminfinalScores";
-      this.gbBranchesPlayoffSeminfinalScores.Size = new System.Drawing.Size(215, 195);
-      this.gbBranchesPlayoffSeminfinalScores.TabIndex = 20;
-      this.gbBranchesPlayoffSeminfinalScores.TabStop = false;
-      this.gbBranchesPlayoffSeminfinalScores.Text = "Punteggio semifinali";
+      this.gbBranchesPlayoffSemifinalScores.Controls.Add(this.lvBranchesSemifinalPlayoffScores);
+      this.gbBranchesPlayoffSemifinalScores.Location = new System.Drawing.Point(402, 6);
+      this.gbBranchesPlayoffSemifinalScores.Name = "gbBranchesPlayoffSemifinalScores";
+      this.gbBranchesPlayoffSemifinalScores.Size = new System.Drawing.Size(215, 195);
+      this.gbBranchesPlayoffSemifinalScores.TabIndex = 20;
+      this.gbBranchesPlayoffSemifinalScores.TabStop = false;
+      this.gbBranchesPlayoffSemifinalScores.Text = "Punteggio semifinali";
       // 
       // lvBranchesSemifinalPlayoffScores
       // 
@@ -1485,7 +1485,7 @@ namespace Galviren
       this.gbGGAValidGames.ResumeLayout(false);
       this.gbGGAValidGames.PerformLayout();
       this.tpBranches.ResumeLayout(false);
-      this.gbBranchesPlayoffSeminfinalScores.ResumeLayout(false);
+      this.gbBranchesPlayoffSemifinalScores.ResumeLayout(false);
       this.gbBranchesValidGames.ResumeLayout(false);
       this.gbBranchesValidGames.PerformLayout();
       ((System.ComponentModel.ISupportInitialize)(this.nudBranchesKingOfClubsValidGames)).EndInit();
@@ -1580,7 +1580,7 @@ namespace Galviren
     private System.Windows.Forms.NumericUpDown nudKingOfSpadesBonus1;
     private System.Windows.Forms.TabPage tpGeneral;
     private System.Windows.Forms.CheckBox cbKingOfSpadesSeparateRanking;
-    private System.Windows.Forms.GroupBox gbBranchesPlayoffSeminfinalScores;
+    private System.Windows.Forms.GroupBox gbBranchesPlayoffSemifinalScores;
     private System.Windows.Forms.ListView lvBranchesSemifinalPlayoffScores;
     private System.Windows.Forms.ColumnHeader columnHeader9;
     private System.Windows.Forms.ColumnHeader columnHeader10;

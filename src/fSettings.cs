@@ -24,7 +24,7 @@ namespace Galviren
         private System.Windows.Forms.TextBox tbFromMailAddress;
         private System.Windows.Forms.CheckBox cbMailEnableSSL;
         private System.Windows.Forms.CheckBox cbMailUseDefaultCredential;
-        private System.Windows.Forms.Label lMmailSMTPPassword;
+        private System.Windows.Forms.Label lMailSMTPPassword;
         private System.Windows.Forms.MaskedTextBox mtbMailSMTPPassword;
         private System.Windows.Forms.Label lMailSMTPAccount;
         private System.Windows.Forms.TextBox tbMailSMTPAccount;
@@ -39,7 +39,7 @@ namespace Galviren
         private System.Windows.Forms.Label lMailSignature;
         private System.Windows.Forms.TextBox tbMailSignature;
         private System.Windows.Forms.GroupBox gbResults;
-        private System.Windows.Forms.CheckBox cbHiglightPLayers;
+        private System.Windows.Forms.CheckBox cbHighlightPlayers;
         private System.Windows.Forms.GroupBox gbStatistics;
         private System.Windows.Forms.CheckBox cbSumBranchInGameStatistics;
         private System.Windows.Forms.CheckBox cbResultsShowAsDetails;
@@ -102,7 +102,7 @@ namespace Galviren
                 // non-admins SetReadOnly leaves a single page, so running this afterwards would
                 // fail with an index out of range.
                 tcTabber.TabPages.RemoveAt(1);
-                cbHiglightPLayers.Text = Properties.Resources.HighlightCircuit;
+                cbHighlightPlayers.Text = Properties.Resources.HighlightCircuit;
             }
 
             cbAlsoNotEndedGGAInStatistics.Text = string.Format(Properties.Resources.cbAlsoNotEndedGGAInStatisticsText, sGGAs);
@@ -112,7 +112,7 @@ namespace Galviren
             cbGGAShowAsDetails.Checked = mcSettings.bGGAShowAsDetails;
             cbGGAShowScore.Checked = mcSettings.bGGAShowScore;
             cbQuickResults.Checked = mcSettings.bQuickResult;
-            cbHiglightPLayers.Checked = mcSettings.bHighlightPlayersSameBranch;
+            cbHighlightPlayers.Checked = mcSettings.bHighlightPlayersSameBranch;
             cbSumBranchInGameStatistics.Checked = mcSettings.bSumBranchInGameStatistics;
             cbSaveStatisticsFilter.Checked = mcSettings.bSaveStatisticFiltersValue;
             cbAlsoNotEndedGGAInStatistics.Checked = mcSettings.bAlsoNoteEndedGGAInGameStatistics;
@@ -178,7 +178,7 @@ namespace Galviren
             mcSettings.bGGAShowAsDetails = cbGGAShowAsDetails.Checked;
             mcSettings.bGGAShowScore = cbGGAShowScore.Checked;
             mcSettings.bQuickResult = cbQuickResults.Checked;
-            mcSettings.bHighlightPlayersSameBranch = cbHiglightPLayers.Checked;
+            mcSettings.bHighlightPlayersSameBranch = cbHighlightPlayers.Checked;
             mcSettings.bSumBranchInGameStatistics = cbSumBranchInGameStatistics.Checked;
             mcSettings.bSaveStatisticFiltersValue = cbSaveStatisticsFilter.Checked;
             mcSettings.bAlsoNoteEndedGGAInGameStatistics = cbAlsoNotEndedGGAInStatistics.Checked;
@@ -265,7 +265,7 @@ namespace Galviren
         {
             // SOlo gli admin sono abilitati a cambiare i valori di HighlightPLayersSameBranch e QuickResult
             // per default sono abilitati
-            cbHiglightPLayers.Visible = mbIsAdmin;
+            cbHighlightPlayers.Visible = mbIsAdmin;
             cbQuickResults.Visible = mbIsAdmin;
 
             if (!mbIsAdmin)
@@ -275,7 +275,7 @@ namespace Galviren
                 gbResults.Height = gbGGA.Height;
                 tcTabber.TabPages.Remove(tpMail);
             }
-            cbHiglightPLayers.Enabled = mbIsAdmin;
+            cbHighlightPlayers.Enabled = mbIsAdmin;
             cbQuickResults.Enabled = mbIsAdmin;
         }
 
@@ -316,7 +316,7 @@ namespace Galviren
             this.gbMail = new System.Windows.Forms.GroupBox();
             this.cbMailEnableSSL = new System.Windows.Forms.CheckBox();
             this.cbMailUseDefaultCredential = new System.Windows.Forms.CheckBox();
-            this.lMmailSMTPPassword = new System.Windows.Forms.Label();
+            this.lMailSMTPPassword = new System.Windows.Forms.Label();
             this.mtbMailSMTPPassword = new System.Windows.Forms.MaskedTextBox();
             this.lMailSMTPAccount = new System.Windows.Forms.Label();
             this.tbMailSMTPAccount = new System.Windows.Forms.TextBox();
@@ -356,7 +356,7 @@ namespace Galviren
             this.cbSumBranchInGameStatistics = new System.Windows.Forms.CheckBox();
             this.gbResults = new System.Windows.Forms.GroupBox();
             this.cbResultsShowAsDetails = new System.Windows.Forms.CheckBox();
-            this.cbHiglightPLayers = new System.Windows.Forms.CheckBox();
+            this.cbHighlightPlayers = new System.Windows.Forms.CheckBox();
             this.tpMail = new System.Windows.Forms.TabPage();
             this.cbShowGenericMail = new System.Windows.Forms.CheckBox();
             this.lMailSignature = new System.Windows.Forms.Label();
@@ -411,7 +411,7 @@ namespace Galviren
             // 
             this.gbMail.Controls.Add(this.cbMailEnableSSL);
             this.gbMail.Controls.Add(this.cbMailUseDefaultCredential);
-            this.gbMail.Controls.Add(this.lMmailSMTPPassword);
+            this.gbMail.Controls.Add(this.lMailSMTPPassword);
             this.gbMail.Controls.Add(this.mtbMailSMTPPassword);
             this.gbMail.Controls.Add(this.lMailSMTPAccount);
             this.gbMail.Controls.Add(this.tbMailSMTPAccount);
@@ -448,14 +448,14 @@ namespace Galviren
             this.cbMailUseDefaultCredential.UseVisualStyleBackColor = true;
             this.cbMailUseDefaultCredential.CheckedChanged += new System.EventHandler(this.GenericChecked_Changed);
             // 
-            // lMmailSMTPPassword
+            // lMailSMTPPassword
             // 
-            this.lMmailSMTPPassword.AutoSize = true;
-            this.lMmailSMTPPassword.Location = new System.Drawing.Point(212, 62);
-            this.lMmailSMTPPassword.Name = "lMmailSMTPPassword";
-            this.lMmailSMTPPassword.Size = new System.Drawing.Size(56, 13);
-            this.lMmailSMTPPassword.TabIndex = 7;
-            this.lMmailSMTPPassword.Text = "Password";
+            this.lMailSMTPPassword.AutoSize = true;
+            this.lMailSMTPPassword.Location = new System.Drawing.Point(212, 62);
+            this.lMailSMTPPassword.Name = "lMailSMTPPassword";
+            this.lMailSMTPPassword.Size = new System.Drawing.Size(56, 13);
+            this.lMailSMTPPassword.TabIndex = 7;
+            this.lMailSMTPPassword.Text = "Password";
             // 
             // mtbMailSMTPPassword
             // 
@@ -857,7 +857,7 @@ namespace Galviren
             this.gbResults.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gbResults.Controls.Add(this.cbResultsShowAsDetails);
-            this.gbResults.Controls.Add(this.cbHiglightPLayers);
+            this.gbResults.Controls.Add(this.cbHighlightPlayers);
             this.gbResults.Controls.Add(this.cbQuickResults);
             this.gbResults.Location = new System.Drawing.Point(6, 361);
             this.gbResults.Name = "gbResults";
@@ -877,17 +877,17 @@ namespace Galviren
             this.cbResultsShowAsDetails.UseVisualStyleBackColor = true;
             this.cbResultsShowAsDetails.CheckedChanged += new System.EventHandler(this.GenericChecked_Changed);
             // 
-            // cbHiglightPLayers
+            // cbHighlightPlayers
             // 
-            this.cbHiglightPLayers.AutoSize = true;
-            this.cbHiglightPLayers.Location = new System.Drawing.Point(19, 67);
-            this.cbHiglightPLayers.Name = "cbHiglightPLayers";
-            this.cbHiglightPLayers.Size = new System.Drawing.Size(532, 17);
-            this.cbHiglightPLayers.TabIndex = 26;
-            this.cbHiglightPLayers.Text = "Evidenzia i giocatori che nel corso della stagione hanno partecipato a giochi dell" +
+            this.cbHighlightPlayers.AutoSize = true;
+            this.cbHighlightPlayers.Location = new System.Drawing.Point(19, 67);
+            this.cbHighlightPlayers.Name = "cbHighlightPlayers";
+            this.cbHighlightPlayers.Size = new System.Drawing.Size(532, 17);
+            this.cbHighlightPlayers.TabIndex = 26;
+            this.cbHighlightPlayers.Text = "Evidenzia i giocatori che nel corso della stagione hanno partecipato a giochi dell" +
     "a stessa specialità";
-            this.cbHiglightPLayers.UseVisualStyleBackColor = true;
-            this.cbHiglightPLayers.CheckedChanged += new System.EventHandler(this.GenericChecked_Changed);
+            this.cbHighlightPlayers.UseVisualStyleBackColor = true;
+            this.cbHighlightPlayers.CheckedChanged += new System.EventHandler(this.GenericChecked_Changed);
             // 
             // tpMail
             // 
